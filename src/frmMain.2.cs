@@ -10,6 +10,11 @@ namespace PCComm
 {
 	public partial class frmMain : Form
 	{
+		private bool dodanieDoObecnej = false;
+		public string skasowaneRekordy = "";
+		public bool bylaZmiana = false;
+		private int[] narastanieBufora = new int[20];
+
 		private void btOtworzListe_Click(object sender, EventArgs e)
 		{
 			bool flagaOtwarcia = false;
@@ -202,6 +207,11 @@ namespace PCComm
 				SprawdzPowtarzalnoscRekordow(true);
 				btWczytaj.Enabled = true;
 			}
+		}
+
+		private void SprawdzPowtarzalnoscRekordow(bool pokazKomunikat)
+		{
+			throw new NotImplementedException();
 		}
 
 		private void button1_Click(object sender, EventArgs e)

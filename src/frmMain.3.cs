@@ -14,6 +14,24 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        private int licznikWrzutow = 0;
+        private ArrayList listaOdczytowDoWrzucenia = new ArrayList();
+        // Kolumny odczytyTab za kolumnami z listy: znacznik ukrycia i zaznaczenia do eksportu.
+        private int colUkryty = 70;
+        public int colZaznaczony = 71;
+        private bool obslugaBledow = true;
+        private string pakietBledny = "";
+        private string plikBledow = "errors.log";
+        private bool OmijajHaslaOMS = false;
+        private bool ukrywanie = false;
+        private bool ignoruj_alarm_baterii = false;
+        private int podzialBufora = 50;
+        private int iloscNajswiezszych = 10;
+        private bool pierwszeWczytanie = true;
+        private int[] tabelaCzasow = new int[5];
+        private int dupik = 0;
+        private int kierunekdupika = 1;
+
         /// <summary>
         /// Runs on each timer tick unless assignments are paused. It takes a batch of buffered
         /// radio frames, decodes each one and writes the values into the row of odczytyTab whose

@@ -1,4 +1,3 @@
- using PCComm.GPRSserver;
 using System;
 
 namespace PCComm

@@ -12,6 +12,12 @@ namespace PCComm {
     using System.Xml.Serialization;
 
     public partial class frmMain : Form {
+        public string PlikOdczytow = "";
+        private bool blokadaWyjsciaTrwaZapisOdczytow = false;
+        private bool chronBufor = false;
+        private bool nieUsuwajBufora = false;
+        private string plikBufora = "bufor.dmp";
+
         private void btWczytaj_Click(object sender, EventArgs e) {
             // Assignment is paused while the readings table is rebuilt from the meter list, and
             // its previous state is restored afterwards.
@@ -64,6 +70,18 @@ namespace PCComm {
                 this.rtbDisplay.AppendText("Port closed at " + DateTime.Now + "\n");
                 this.rtbDisplay.ScrollToCaret();
             }
+        }
+
+        private void cmdOpen_Click(object sender, EventArgs e) {
+            throw new NotImplementedException();
+        }
+
+        private void btPortRefresh_Click(object sender, EventArgs e) {
+            throw new NotImplementedException();
+        }
+
+        private void timerSprawdzaniePortu_Tick(object sender, EventArgs e) {
+            throw new NotImplementedException();
         }
 
         private void btCzyscListeOdczytow_Click(object sender, EventArgs e) {
@@ -269,6 +287,10 @@ namespace PCComm {
             this.chPauzaPrzypisan.Enabled = true;
             this.chPauzaPrzypisan.Checked = checkState;
             this.blokadaWyjsciaTrwaZapisOdczytow = false;
+        }
+
+        private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) {
+            throw new NotImplementedException();
         }
 
         private void btZapiszWlasnyFormatOdczytow_Click(object sender, EventArgs e) {
@@ -533,6 +555,10 @@ namespace PCComm {
         }
         private void label7_DoubleClick(object sender, EventArgs e) {
         }
+        public void btZapiszListe_Click(object sender, EventArgs e) {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// Saves the list in the same layout that the delete and reload code reads: name line,
         /// header line, data rows, then the deleted records.
@@ -583,6 +609,10 @@ namespace PCComm {
                 this.btZapiszListe_Click(sender, e);
             }
         }
+        private void timerWylaczKolorPrzyciskuZapisu_Tick(object sender, EventArgs e) {
+            throw new NotImplementedException();
+        }
+
         private void timerZapisKomunikat_Tick(object sender, EventArgs e) {
             this.labZapisano.Visible = false;
             this.timerZapisKomunikat.Enabled = false;

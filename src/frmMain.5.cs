@@ -14,6 +14,26 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        private bool trybProgramowania = false;
+        // Kolumny gvLista (i pierwszych ośmiu kolumn odczytów).
+        public int colZarzadzanieID = 0;
+        public int colZarzadzanieNrWodomierza = 1;
+        public int colZarzadzanieRadioNR = 2;
+        public int colZarzadzanieUlica = 3;
+        public int colZarzadzanieNr = 4;
+        public int colZarzadzanieNazwisko = 5;
+        public int colZarzadzanieImie = 6;
+        public int colZarzadzanieMiasto = 7;
+        // Kolumny gvOdczyty kolorowane w gvOdczyty_CellPainting.
+        private int kolumnaRadio = 2;
+        private int kolumnaAlarm = 14;
+        private int kolumnaAlarmBaterii = 15;
+        private int kolumnaAlarmOtwarcia = 16;
+        private int kolumnaAlarmSensora = 17;
+        public System.Collections.ArrayList daneDoPrzekazania = new System.Collections.ArrayList();
+        public string kodPredefiniowany = "";
+        public bool blokadaWprowadzaniaNieprawidlowych = false;
+
         //Przycisk wlaczania lub wylaczania trybu programowania.
         private void btProgramowanie_Click(object sender, EventArgs e)
         {
@@ -55,6 +75,16 @@ namespace PCComm
         }
 
 
+
+        private void btDodajWodomierz_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btEdytuj_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
 
         private void dodajWodomierzToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -167,6 +197,11 @@ namespace PCComm
                     formularz.Dispose();
                 }
             }
+        }
+
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            throw new NotImplementedException();
         }
 
         private void gvLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -471,6 +506,26 @@ namespace PCComm
             labPrognoza.Text = liczZywotnosc();
         }
         #endregion
+
+        private void btBufferSave_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btBufferLoad_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void chProtectBuffer_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void chNieUzywajBufora_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
 
         private void timerZrzutBufora_Tick(object sender, EventArgs e)
         {
@@ -819,6 +874,17 @@ namespace PCComm
         }
         #endregion
         #region Zapis klucza aktywacji
+
+        public string numerID = "";
+        public string ID_KOMPUTERA = "";
+        public string KLUCZ = "";
+        public bool programAktywowany = false;
+        public bool WindowsUserAdminRights = false;
+
+        public string DeszyfrujIDKompa(string id)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <summary>
         /// Writes ActivationKey under kluczRejestru, in HKEY_LOCAL_MACHINE with admin rights and

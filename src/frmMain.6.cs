@@ -15,6 +15,12 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        private string separatorImport = ";";
+        // Wiersz gvLista, od którego drukuje następna strona.
+        private int i = 0;
+        private bool pierwszeWywolanieWydruku = true;
+        private bool fazaLadowaniaProgramu = false;
+        private bool blokadaProgramowania = false;
 
        // zapisuje aktualny stan do rejestru, aby został zapamiętany
         public void zapiszKolumnyImportuDoRejestru()
@@ -658,6 +664,11 @@ namespace PCComm
 
         }
 
+        private void btPrzypiszOdczytyZPliku_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
         private void btImportOdczytyTXT_Click(object sender, EventArgs e)
         {
                               
@@ -869,6 +880,21 @@ namespace PCComm
                 if (cbHydroSplitVersion.Text.CompareTo(cbHydroSplitVersion.Items[indeks].ToString()) == 0) break;
             return indeks;
         }
+        private void btResetSettings_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btZapiszKonfiguracjeJakoDomyslna_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btShowHydroSplitSettings_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// Builds the fixed-position configuration string; every field has a fixed width, so
         /// adding, removing or reordering a field shifts all later positions.

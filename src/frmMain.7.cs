@@ -11,6 +11,9 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        private RadioButton przyciskDoZgaszenia;
+        private bool stanPauzyPrzedEdycja = false;
+        private int etap = 0;
 
         /// <summary>
         /// Fills the programming packet for the device family whose radio button is checked. Each
@@ -144,6 +147,166 @@ namespace PCComm
 
 
         }
+        private byte conf0()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf1()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf2()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf4()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf5()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf6()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf7()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf0_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf1_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf2_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf3_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf4_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf5_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf7_Qualcosonic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf0_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf1_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf2_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf3_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] conf4_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf5_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte conf7_M3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf0_Gen5()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf1_Gen5()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] TXE_conf2_Gen5()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf3()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] TXE_conf4()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf5_Gen5()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte[] TXE_conf6()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf7()
+        {
+            throw new NotImplementedException();
+        }
+
+        private byte TXE_conf8()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void timerAktualizacjaDanych_Tick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// Converts the initial reading to four packed BCD bytes, least significant byte first.
         /// Example: 1234 is padded to "00001234", giving { 0x34, 0x12, 0x00, 0x00 }.
@@ -294,6 +457,26 @@ namespace PCComm
             // Queues a fixed success result message, as if a device with number 12345678 had
             // acknowledged.
             comm.komunikatRezultatu = comm.ACKfrom + " 12345678, " + comm.configurationSuccess; comm.jestKomunikatRezultatu = true;
+        }
+
+        private void chUkrywajOdczytane_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btPrzelaczSpozaListy_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void budujSpisUlic()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void pokazRekordy()
+        {
+            throw new NotImplementedException();
         }
 
         private void cbSpisUlic_Click(object sender, EventArgs e)

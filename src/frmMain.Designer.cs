@@ -5,6 +5,12 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        private string kluczRejestru = @"Software\PCComm";
+        private int rozmiarSkurczony = 155;
+        private int rozmiarRozkurczony = 502;
+        private bool przerzucanieWszystkichDoListy = false;
+        private bool blokadaSortowania = false;
+
         private void ZapiszRejestr()
         {
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(kluczRejestru, true);
@@ -697,6 +703,11 @@ namespace PCComm
 
 
 
+        private void ustawProgramDlaUzytkownika()
+        {
+            throw new NotImplementedException();
+        }
+
         private void btWyloguj_Click(object sender, EventArgs e)
         {
             Logowanie log = new Logowanie(this);
@@ -740,6 +751,21 @@ namespace PCComm
             comm.hasloUzytkownika[3] = 0;
             comm.hasloUzytkownika[4] = 0;
             comm.hasloUzytkownika[5] = 0;
+        }
+
+        private byte[] haslo2hash(string haslo)
+        {
+            throw new NotImplementedException();
+        }
+
+        private bool jestHaslo()
+        {
+            throw new NotImplementedException();
+        }
+
+        private bool haslaTakieSame()
+        {
+            throw new NotImplementedException();
         }
 
         private bool takieSame(byte[] x, byte[] y)

@@ -13,10 +13,27 @@ namespace PCComm
 
     public partial class frmMain : Form
     {
+        // Liczba języków w pliku dictionary.dict: pl, en, it, fr, es, cz, ru.
+        public int liczbaJezykow = 7;
+        private bool brakPlikuTlumaczenia = false;
+        private string BiezaceSzerokosciKolumn = "";
+        public System.Data.DataTable odczytyTab = new System.Data.DataTable();
+
+        public frmMain()
+        {
+            this.InitializeComponent();
+            this.comm = new CommunicationManager("9600", "None", "1", "8", "COM1", this.rtbDisplay);
+        }
+
         public string Translate(string indeks)
         {
             // The selected language is used as the position within the entry's text array.
             return this.comm.Translations[indeks][(int) this.comm.wybranyJezyk];
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
         }
 
         private void WczytajTlumaczenieZPliku()
@@ -141,6 +158,26 @@ namespace PCComm
                 builder.Append(this.gvOdczyty.Columns[i].Width.ToString() + ";");
             }
             return builder.ToString();
+        }
+
+        private void ustawSzerokoscKolumn(string szerokosci)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btZapiszKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btPrzywrocKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void btAutoWidth_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
         }
 
         private void OdlaczDane()

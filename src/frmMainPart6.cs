@@ -7,7 +7,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using System.ComponentModel;
 
-using PelsaLix;
 namespace PCComm
 {
     partial class frmMain
@@ -140,6 +139,11 @@ namespace PCComm
             this.timerZgasPrzycisk.Interval = 2000;
             this.timerZgasPrzycisk.Tick += new System.EventHandler(this.timerZgasPrzycisk_Tick);
             this.timerWybranoZlaWersje.Tick += new System.EventHandler(this.timerWybranoZlaWersje_Tick);
+            this.printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_BeginPrint);
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            this.printDocument1.EndPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_EndPrint);
+            this.printDialog1.UseEXDialog = true;
+            this.printPreviewDialog1.Document = this.printDocument1;
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(1008, 526);
