@@ -14,7 +14,7 @@ namespace PCComm {
     public partial class frmMain : Form {
         public string PlikOdczytow = "";
         private bool blokadaWyjsciaTrwaZapisOdczytow = false;
-        private bool chronBufor = false;
+        private bool chronBufor = true;
         private bool nieUsuwajBufora = false;
         private string plikBufora = "bufor.dmp";
 

@@ -519,12 +519,12 @@ namespace PCComm
 
         private void chProtectBuffer_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            chronBufor = chProtectBuffer.Checked;
         }
 
         private void chNieUzywajBufora_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            comm.BufferDisabled = chNieUzywajBufora.Checked;
         }
 
         private void timerZrzutBufora_Tick(object sender, EventArgs e)
@@ -881,9 +881,37 @@ namespace PCComm
         public bool programAktywowany = false;
         public bool WindowsUserAdminRights = false;
 
+        /// <summary>
+        /// Klucz aktywacji dla numeru komputera: 12 wielkich cyfr szesnastkowych.
+        /// </summary>
         public string DeszyfrujIDKompa(string id)
         {
-            throw new NotImplementedException();
+            byte[] skrot = System.Security.Cryptography.SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes(id));
+            return comm.ByteToHexWithoutSpace(subArray(skrot, 0, 6));
+        }
+
+        /// <summary>
+        /// Numer komputera (14 cyfr) powstaje z identyfikatora systemu, /etc/machine-id (pod Mono
+        /// System.Management nie działa). Bez zgodnego klucza w rejestrze pokazuje okno Aktywacja;
+        /// zwraca, czy program jest aktywowany.
+        /// </summary>
+        private bool sprawdzAktywacje()
+        {
+            WindowsUserAdminRights = new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
+            string zrodlo = File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : Environment.MachineName;
+            byte[] skrot = System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(zrodlo));
+            numerID = "";
+            for (int b = 0; b < 7; b++) numerID += (skrot[b] % 100).ToString("D2");
+            RegistryKey klucz = (WindowsUserAdminRights ? Registry.LocalMachine : Registry.CurrentUser).CreateSubKey(kluczRejestru);
+            programAktywowany = klucz.GetValue("ActivationKey", "").ToString() == DeszyfrujIDKompa(numerID);
+            klucz.Close();
+            if (!programAktywowany)
+            {
+                Aktywacja aktywacja = new Aktywacja(this);
+                aktywacja.ShowDialog();
+                aktywacja.Dispose();
+            }
+            return programAktywowany;
         }
 
         /// <summary>

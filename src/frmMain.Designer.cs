@@ -755,17 +755,22 @@ namespace PCComm
 
         private byte[] haslo2hash(string haslo)
         {
-            throw new NotImplementedException();
+            // Hasło transmisji to 6 pierwszych bajtów skrótu MD5 wpisanego tekstu; puste pole to
+            // brak hasła (same zera).
+            byte[] hash = new byte[6];
+            if (haslo.Length > 0)
+                Array.Copy(System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.ASCII.GetBytes(haslo)), hash, 6);
+            return hash;
         }
 
         private bool jestHaslo()
         {
-            throw new NotImplementedException();
+            return !takieSame(comm.hasloUzytkownika, new byte[6]);
         }
 
         private bool haslaTakieSame()
         {
-            throw new NotImplementedException();
+            return takieSame(comm.hasloZListy, comm.hasloUzytkownika);
         }
 
         private bool takieSame(byte[] x, byte[] y)

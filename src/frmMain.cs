@@ -33,7 +33,132 @@ namespace PCComm
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            this.fazaLadowaniaProgramu = true;
+            this.WczytajTlumaczenieZPliku();
+            if (this.brakPlikuTlumaczenia)
+            {
+                this.Close();
+                return;
+            }
+            if (!this.sprawdzAktywacje())
+            {
+                this.Close();
+                return;
+            }
+            // Ekran startowy do pokazania okna głównego; zamyka go frmMain_Shown.
+            this.workerThread = new System.Threading.Thread(delegate() {
+                Application.Run(new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false, BackgroundImage = PCComm.Properties.Resources.Galnenix_Mibedex_not_trasparent_SPLASH, BackgroundImageLayout = ImageLayout.Stretch });
+            });
+            this.workerThread.IsBackground = true;
+            this.workerThread.Start();
+            this.wczytajUstawienia();
+            this.zbudujTabeleOdczytow();
+            this.wczytajZrzutBufora();
+            this.fazaLadowaniaProgramu = false;
+        }
+
+        // Przywraca ustawienia zapisane przez ZapiszRejestr i hasło transmisji; przy pierwszym
+        // uruchomieniu tworzy klucz rejestru.
+        private void wczytajUstawienia()
+        {
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(this.kluczRejestru);
+            string[] jezyki = { "pl", "en", "it", "fr", "es", "cz", "ru" };
+            RadioButton[] przyciskiJezykow = { this.rbPolski, this.rbAngielski, this.rbWloski, this.rbFrancuski, this.rbHiszpanski, this.rbCzeski, this.rbRuski };
+            string jezyk = key.GetValue("language", "en").ToString();
+            for (int j = 0; j < jezyki.Length; j++)
+            {
+                if (jezyk == jezyki[j])
+                {
+                    this.comm.wybranyJezyk = (byte) j;
+                    przyciskiJezykow[j].Checked = true;
+                }
+            }
+            this.chIgnorujPlombe.Checked = key.GetValue("ignoreopen", "0").ToString() == "1";
+            this.chIgnorujQmax.Checked = key.GetValue("ignoreqmax", "0").ToString() == "1";
+            this.chProtectBuffer.Checked = key.GetValue("ProtectBuffer", "1").ToString() == "1";
+            this.chIgnorujWsteczny.Checked = key.GetValue("ignorebackward", "0").ToString() == "1";
+            this.tbFolderLogow.Text = key.GetValue("LogFolder", "").ToString();
+            this.chLogowanieBufora.Checked = key.GetValue("Logging", "0").ToString() == "1";
+            string stronaKodowa = key.GetValue("LastCPExportSelected", "1250").ToString();
+            this.rbWin.Checked = stronaKodowa == "1250";
+            this.rbDOS.Checked = stronaKodowa == "852";
+            this.rbUnicode.Checked = stronaKodowa == "unicode";
+            this.chNieUzywajBufora.Checked = key.GetValue("BufferDisabled", "0").ToString() == "1";
+            this.tbSeparator.Text = key.GetValue("recordsSavingSeparator", this.tbSeparator.Text).ToString();
+            this.tbImportSeparator.Text = key.GetValue("importSeparator", this.tbImportSeparator.Text).ToString();
+            this.chBmetersMode.Checked = key.GetValue("BMode", "0").ToString() == "1";
+            this.chBlokadaNiezgodnychNumerow.Checked = key.GetValue("BlockIncorrectWaterNr", "0").ToString() == "1";
+            this.chAutozapisOdczytow.Checked = key.GetValue("CSVautosave", "0").ToString() == "1";
+            this.chIndywidualneKluczeAES.Checked = key.GetValue("individualAESKeys", "1").ToString() == "1";
+            this.tbPlikKluczyAES.Text = key.GetValue("AESKeysFile", "").ToString();
+            this.comm.PlikKluczyAES = this.tbPlikKluczyAES.Text;
+            if (File.Exists(this.comm.PlikKluczyAES)) this.comm.wczytajPlikKluczy();
+            this.nudWielkoscBufora.Value = Convert.ToDecimal(key.GetValue("BufferSize", this.nudWielkoscBufora.Value));
+            this.comm.rozmiarBufora = Convert.ToInt16(this.nudWielkoscBufora.Value);
+            this.rbDlugoscNrWodom8.Checked = key.GetValue("MeterNrLength", "8").ToString() == "8";
+            this.rbDlugoscNrWodom9.Checked = !this.rbDlugoscNrWodom8.Checked;
+            this.cbPredefiniowanyZestawDanych.Text = key.GetValue("PredefinedDataFormat", "").ToString();
+            this.kodPredefiniowany = this.cbPredefiniowanyZestawDanych.Text;
+            this.comm.hasloUzytkownika = this.comm.HexToByte(key.GetValue("bmtkey", "000000000000").ToString());
+            this.chHasloUstalone.Checked = this.jestHaslo();
+            this.BiezaceSzerokosciKolumn = key.GetValue("ColumnWidths", "").ToString();
+            key.Close();
+        }
+
+        // Tabela odczytów ma kolumny gvOdczyty z projektanta, w tej samej kolejności, nazwane
+        // tłumaczeniem; za nimi kolumny colUkryty i colZaznaczony. Siatka pokazuje tylko tabelę.
+        private void zbudujTabeleOdczytow()
+        {
+            ArrayList klucze = new ArrayList(new string[] {
+                "langodczytyID", "langodczytyCieplomierz", "langgvListaRadioNR", "langodczytyUlica", "langodczytyNr",
+                "langodczytyNazwisko", "langodczytyImie", "langodczytyMiasto", "langodczytyCieplo", "langodczytyJednostkiCiepla",
+                "langodczytyObjetosc", "langodczytyManual", "langodczytyDescription", "langodczytyDataCzas", "langodczytyAlarmy",
+                "langodczytyAlarmBaterii", "langodczytyAlarmPlomby", "langodczytyAlarmCzujnika", "langcolOdczytyINSTANTFLOWRATE",
+                "langcolOdczytyINSTANTPOWER", "langodczytyAktTempZasilania", "langodczytyTempPowrotu", "langodczytyChlodzenie",
+                "langcolCoolingVolume", "langcolPulse1Volume", "langcolPulse2Volume", "langodczytyCieploNaKoniecOkresu",
+                "langodczytyZimnoNaKoniecOkresu", "langodczytyDataBledu", "langodczytyNapiecieBaterii",
+                "langodczytyDataWyczerpaniaBaterii", "langodczytyAktualnyCzasCieplomierza" });
+            for (int h = 1; h <= 13; h++) klucze.Add("langodczytyCieploHistoria" + h);
+            for (int h = 1; h <= 13; h++) klucze.Add("langodczytyZimnoHistoria" + h);
+            for (int h = 1; h <= 6; h++) klucze.Add("OdczytyImpuls1Historia" + h);
+            for (int h = 1; h <= 6; h++) klucze.Add("OdczytyImpuls2Historia" + h);
+            this.odczytyTab = new System.Data.DataTable();
+            foreach (string klucz in klucze) this.odczytyTab.Columns.Add(this.Translate(klucz));
+            this.odczytyTab.Columns.Add("ukryty", typeof(bool)).DefaultValue = false;
+            this.odczytyTab.Columns.Add("zaznaczony", typeof(bool)).DefaultValue = false;
+            this.gvOdczyty.Columns.Clear();
+            this.PodlaczDane();
+
+            // Lista kolumn do eksportu: "NN nazwa"; wybrane i ich kolejność zapisał ZapiszRejestr.
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(this.kluczRejestru);
+            string wybrane = key.GetValue("ExportColumns_1_3_0", "").ToString();
+            key.Close();
+            this.lbExportAll.Items.Clear();
+            this.lbExportSelected.Items.Clear();
+            for (int p = 0; p + 2 < wybrane.Length; p += 2)
+            {
+                int kolumna = Convert.ToInt32(wybrane.Substring(p, 2));
+                this.lbExportSelected.Items.Add(kolumna.ToString("D2") + " " + this.odczytyTab.Columns[kolumna].ColumnName);
+            }
+            for (int k = 0; k < klucze.Count; k++)
+            {
+                if (!this.jestWybranaDoExportu(k)) this.lbExportAll.Items.Add(k.ToString("D2") + " " + this.odczytyTab.Columns[k].ColumnName);
+            }
+            if (wybrane.Length > 0) this.chNiezaznaczoneUkrywaj.Checked = wybrane.EndsWith("1");
+            this.UstawKolumnyOdczytow();
+        }
+
+        // Odczytuje bufor odczytów z pliku zrzutu (pierwsza linia to nagłówek zrzutBufora).
+        private void wczytajZrzutBufora()
+        {
+            if (File.Exists(this.plikBufora))
+            {
+                string[] linie = File.ReadAllLines(this.plikBufora);
+                for (int l = 1; l < linie.Length; l++)
+                {
+                    if (linie[l].Length > 0) this.comm.listaOdczytow.Add(linie[l]);
+                }
+            }
         }
 
         private void WczytajTlumaczenieZPliku()
@@ -162,22 +287,31 @@ namespace PCComm
 
         private void ustawSzerokoscKolumn(string szerokosci)
         {
-            throw new NotImplementedException();
+            // Szerokości w formacie szerokosciKolumn, np. "80;120;"; puste pozycje pomija.
+            string[] czesci = szerokosci.Split(';');
+            for (int k = 0; k < this.gvOdczyty.ColumnCount && k < czesci.Length; k++)
+            {
+                if (czesci[k].Length > 0) this.gvOdczyty.Columns[k].Width = Convert.ToInt32(czesci[k]);
+            }
         }
 
         private void btZapiszKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(this.kluczRejestru);
+            key.SetValue("ColumnWidths", this.szerokosciKolumn());
+            key.Close();
         }
 
         private void btPrzywrocKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(this.kluczRejestru);
+            this.ustawSzerokoscKolumn(key.GetValue("ColumnWidths", "").ToString());
+            key.Close();
         }
 
         private void btAutoWidth_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            this.gvOdczyty.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
         private void OdlaczDane()

@@ -11,6 +11,25 @@ namespace PCComm.Tests
     {
         const BindingFlags Wszystkie = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
+        public const string KluczTestowy = @"Software\PCComm.Testy";
+
+        // Okno jak w Program.Main, ze słownikiem z katalogu testów i własnym kluczem rejestru;
+        // bez frmMain_Load, więc bez sprawdzania aktywacji.
+        public static frmMain NoweOkno()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            frmMain okno = new frmMain();
+            UstawPole(okno, "kluczRejestru", KluczTestowy);
+            UstawPole(okno, "fazaLadowaniaProgramu", true);
+            Wywolaj(okno, "WczytajTlumaczenieZPliku");
+            return okno;
+        }
+
+        public static void UsunKluczTestowy()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(KluczTestowy, false);
+        }
+
         public static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, Wszystkie).GetValue(obiekt);
