@@ -209,9 +209,30 @@ namespace PCComm
 			}
 		}
 
+		/// <summary>
+		/// Records that share a radio number with another record of gvLista are repeated: their
+		/// radio cells turn red and the others lose that colour. After a whole list is loaded,
+		/// imported or recovered (pokazKomunikat) the repeated numbers are also listed.
+		/// </summary>
 		private void SprawdzPowtarzalnoscRekordow(bool pokazKomunikat)
 		{
-			throw new NotImplementedException();
+			System.Collections.Hashtable wystapienia = new System.Collections.Hashtable();
+			string[] numery = new string[gvLista.Rows.Count];
+			for (int w = 0; w < gvLista.Rows.Count; w++)
+			{
+				numery[w] = gvLista[colZarzadzanieRadioNR, w].Value == null ? "" : gvLista[colZarzadzanieRadioNR, w].Value.ToString().Trim();
+				wystapienia[numery[w]] = wystapienia.ContainsKey(numery[w]) ? (int)wystapienia[numery[w]] + 1 : 1;
+			}
+			string powtorzone = "";
+			for (int w = 0; w < gvLista.Rows.Count; w++)
+			{
+				bool powtorzony = numery[w].Length > 0 && (int)wystapienia[numery[w]] > 1;
+				gvLista[colZarzadzanieRadioNR, w].Style.BackColor = powtorzony ? Color.Red : Color.Empty;
+				if (powtorzony && powtorzone.IndexOf(numery[w] + "\n") == -1)
+					powtorzone += numery[w] + "\n";
+			}
+			if (pokazKomunikat && powtorzone.Length > 0)
+				MessageBox.Show(Translate("langPowtorzoneNumeryRadia") + "\n" + powtorzone, Translate("langUwaga"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		private void button1_Click(object sender, EventArgs e)

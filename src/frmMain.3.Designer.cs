@@ -38,6 +38,9 @@ namespace PCComm
             this.btCzyscBufor = new System.Windows.Forms.Button();
             this.labLicznikOdczytow = new System.Windows.Forms.Label();
             this.cmdOpen = new System.Windows.Forms.Button();
+            this.rbAmber = new System.Windows.Forms.RadioButton();
+            this.rbRadiocraft = new System.Windows.Forms.RadioButton();
+            this.btWyjscieAwaryjne = new System.Windows.Forms.Button();
             this.grOpcje = new System.Windows.Forms.GroupBox();
             this.btPortRefresh = new System.Windows.Forms.Button();
             this.cboPort = new System.Windows.Forms.ComboBox();
@@ -888,6 +891,9 @@ namespace PCComm
             this.panel15.Controls.Add(this.panel12);
             this.panel15.Controls.Add(this.cmdOpen);
             this.panel15.Controls.Add(this.grOpcje);
+            this.panel15.Controls.Add(this.rbAmber);
+            this.panel15.Controls.Add(this.rbRadiocraft);
+            this.panel15.Controls.Add(this.btWyjscieAwaryjne);
             this.panel15.Controls.Add(this.picAntena);
             this.panel15.Controls.Add(this.cmdClose);
             this.panel15.Location = new System.Drawing.Point(18, 17);
@@ -1065,6 +1071,9 @@ namespace PCComm
         private System.Windows.Forms.Button btCzyscBufor;
         private System.Windows.Forms.Label labLicznikOdczytow;
         private System.Windows.Forms.Button cmdOpen;
+        private System.Windows.Forms.RadioButton rbAmber;
+        private System.Windows.Forms.RadioButton rbRadiocraft;
+        private System.Windows.Forms.Button btWyjscieAwaryjne;
         private System.Windows.Forms.GroupBox grOpcje;
         private System.Windows.Forms.Button btPortRefresh;
         private System.Windows.Forms.ComboBox cboPort;

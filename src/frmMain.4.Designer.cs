@@ -39,6 +39,40 @@ namespace PCComm
             cboPort.TabIndex = 10;
             cboPort.SelectedIndexChanged += new System.EventHandler(this.cboPort_SelectedIndexChanged);
             // 
+            // rbAmber
+            // 
+            this.rbAmber.AutoSize = true;
+            this.rbAmber.Checked = true;
+            this.rbAmber.Location = new System.Drawing.Point(195, 97);
+            this.rbAmber.Name = "rbAmber";
+            this.rbAmber.Size = new System.Drawing.Size(110, 17);
+            this.rbAmber.TabIndex = 26;
+            this.rbAmber.TabStop = true;
+            this.rbAmber.Text = "Amber (9600)";
+            this.rbAmber.UseVisualStyleBackColor = true;
+            this.rbAmber.CheckedChanged += new System.EventHandler(this.rbAmber_CheckedChanged);
+            // 
+            // rbRadiocraft
+            // 
+            this.rbRadiocraft.AutoSize = true;
+            this.rbRadiocraft.Location = new System.Drawing.Point(195, 118);
+            this.rbRadiocraft.Name = "rbRadiocraft";
+            this.rbRadiocraft.Size = new System.Drawing.Size(140, 17);
+            this.rbRadiocraft.TabIndex = 27;
+            this.rbRadiocraft.Text = "Radiocrafts (19200)";
+            this.rbRadiocraft.UseVisualStyleBackColor = true;
+            this.rbRadiocraft.Click += new System.EventHandler(this.rbRadiocraft_Click);
+            // 
+            // btWyjscieAwaryjne
+            // 
+            this.btWyjscieAwaryjne.Location = new System.Drawing.Point(609, 177);
+            this.btWyjscieAwaryjne.Name = "btWyjscieAwaryjne";
+            this.btWyjscieAwaryjne.Size = new System.Drawing.Size(346, 26);
+            this.btWyjscieAwaryjne.TabIndex = 28;
+            this.btWyjscieAwaryjne.Text = "Emergency exit (keep buffer)";
+            this.btWyjscieAwaryjne.UseVisualStyleBackColor = true;
+            this.btWyjscieAwaryjne.Click += new System.EventHandler(this.btWyjscieAwaryjne_Click);
+            // 
             // picAntena
             // 
             this.picAntena.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));

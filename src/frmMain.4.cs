@@ -73,15 +73,27 @@ namespace PCComm {
         }
 
         private void cmdOpen_Click(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            this.comm.PortName = this.cboPort.Text;
+            if (this.comm.OpenPort()) {
+                this.cmdOpen.Enabled = false;
+                this.cmdClose.Enabled = true;
+                this.btPortRefresh.Enabled = false;
+                this.picAntena.Visible = true;
+                this.timerSprawdzaniePortu.Enabled = true;
+                this.rtbDisplay.AppendText("Port opened at " + DateTime.Now + "\n");
+                this.rtbDisplay.ScrollToCaret();
+            }
         }
 
         private void btPortRefresh_Click(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            this.comm.SetPortNameValues(this.cboPort);
         }
 
         private void timerSprawdzaniePortu_Tick(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            // Odbiornik wyjęty z USB: portu nie ma już na liście systemu albo przestał być otwarty.
+            if (this.comm.PortIsClosed() || Array.IndexOf(SerialPort.GetPortNames(), this.comm.PortName) < 0) {
+                this.cmdClose_Click(sender, e);
+            }
         }
 
         private void btCzyscListeOdczytow_Click(object sender, EventArgs e) {
@@ -290,7 +302,10 @@ namespace PCComm {
         }
 
         private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            // Autozapis CSV do pliku, do którego ostatnio zapisano odczyty.
+            if (this.chAutozapisOdczytow.Checked && this.PlikOdczytow.Length > 0 && this.lbExportSelected.Items.Count > 0) {
+                this.ZapiszWlasnyFormatOdczytow(this.PlikOdczytow);
+            }
         }
 
         private void btZapiszWlasnyFormatOdczytow_Click(object sender, EventArgs e) {
@@ -556,7 +571,19 @@ namespace PCComm {
         private void label7_DoubleClick(object sender, EventArgs e) {
         }
         public void btZapiszListe_Click(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.DefaultExt = "15t";
+            dialog.Filter = "Lista (*.15t)|*.15t|All files (*.*)|*.*";
+            dialog.AddExtension = true;
+            dialog.RestoreDirectory = true;
+            dialog.Title = this.Translate("langGdzieZapisacListe");
+            dialog.OverwritePrompt = true;
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                this.plikAktualnejListy = dialog.FileName;
+                this.tbPlik.Text = new FileInfo(dialog.FileName).Name;
+                this.btZapisz_Click(sender, e);
+            }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -610,7 +637,8 @@ namespace PCComm {
             }
         }
         private void timerWylaczKolorPrzyciskuZapisu_Tick(object sender, EventArgs e) {
-            throw new NotImplementedException();
+            this.btZapisz.UseVisualStyleBackColor = true;
+            this.timerWylaczKolorPrzyciskuZapisu.Enabled = false;
         }
 
         private void timerZapisKomunikat_Tick(object sender, EventArgs e) {

@@ -78,12 +78,17 @@ namespace PCComm
 
         private void btDodajWodomierz_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            // "1" otwiera formularz w trybie dodawania.
+            daneDoPrzekazania.Add("1");
+            formDodajWodomierz formularz = new formDodajWodomierz(this);
+            formularz.ShowDialog();
+            formularz.Dispose();
+            SprawdzPowtarzalnoscRekordow(false);
         }
 
         private void btEdytuj_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            gvLista_CellDoubleClick(sender, null);
         }
 
         private void dodajWodomierzToolStripMenuItem_Click(object sender, EventArgs e)
@@ -201,7 +206,9 @@ namespace PCComm
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            throw new NotImplementedException();
+            // Numer klikniętego wiersza listy, jak w gvOdczyty_RowEnter.
+            labNrWiersza.Text = (e.RowIndex + 1).ToString();
+            labNrWiersza.Visible = true;
         }
 
         private void gvLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -509,12 +516,32 @@ namespace PCComm
 
         private void btBufferSave_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.DefaultExt = "dmp";
+            dialog.Filter = "Bufor (*.dmp)|*.dmp|All files (*.*)|*.*";
+            dialog.AddExtension = true;
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                // Ten sam układ co zrzut bufora, który start wczytuje z powrotem.
+                zrzutBufora();
+                File.Copy(plikBufora, dialog.FileName, true);
+            }
+            dialog.Dispose();
         }
 
         private void btBufferLoad_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.DefaultExt = "dmp";
+            dialog.Filter = "Bufor (*.dmp)|*.dmp|All files (*.*)|*.*";
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                comm.listaOdczytow.Clear();
+                wczytajZrzutBufora(dialog.FileName);
+            }
+            dialog.Dispose();
         }
 
         private void chProtectBuffer_CheckedChanged(object sender, EventArgs e)

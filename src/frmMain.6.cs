@@ -21,6 +21,8 @@ namespace PCComm
         private bool pierwszeWywolanieWydruku = true;
         private bool fazaLadowaniaProgramu = false;
         private bool blokadaProgramowania = false;
+        // Konfiguracja zakładki z projektanta, do przycisku Reset settings.
+        private string konfiguracjaFabryczna;
 
        // zapisuje aktualny stan do rejestru, aby został zapamiętany
         public void zapiszKolumnyImportuDoRejestru()
@@ -666,7 +668,7 @@ namespace PCComm
 
         private void btPrzypiszOdczytyZPliku_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            btImportOdczytyTXT_Click(sender, e);
         }
 
         private void btImportOdczytyTXT_Click(object sender, EventArgs e)
@@ -688,6 +690,7 @@ namespace PCComm
                 string fn = openFileDialog1.FileName;
                 openFileDialog1.Dispose();
                 openFileDialog1 = null;
+                wczytajZTXT(fn);
                     
 
             }
@@ -882,17 +885,53 @@ namespace PCComm
         }
         private void btResetSettings_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            // Ustawienia zakładki sprzed wczytania zestawu z rejestru.
+            wczytajKonfiguracje(konfiguracjaFabryczna);
         }
 
         private void btZapiszKonfiguracjeJakoDomyslna_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            // Kolejny zestaw confsettingsN; start wczytuje ostatni.
+            RegistryKey rejestr = Registry.CurrentUser.OpenSubKey(kluczRejestru, true);
+            rejestr.SetValue("confsettings" + (liczKonfiguracjeWRejestrze() + 1).ToString(), ciagKonfiguracji());
+            rejestr.Close();
         }
 
         private void btShowHydroSplitSettings_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            btResetSettings.Visible = !btResetSettings.Visible;
+            btZapiszKonfiguracjeJakoDomyslna.Visible = btResetSettings.Visible;
+        }
+
+        /// <summary>
+        /// Sets the tab from a string made by ciagKonfiguracji. A family code of 6 (not TXH) leaves
+        /// the family as it is, since the string does not say which one it was.
+        /// </summary>
+        private void wczytajKonfiguracje(string ciag)
+        {
+            if (ciag[0] >= '1' && ciag[0] <= '5')
+            {
+                rbTXH.Checked = true;
+                RadioButton[] generacje = { rbHydroCal, rbHydroSplit1, rbHydroSplit10, rbHydroSplit100, rbHydroSplitCustom };
+                generacje[ciag[0] - '1'].Checked = true;
+            }
+            int wersja = Convert.ToInt32(ciag.Substring(1, 2));
+            if (wersja < cbHydroSplitVersion.Items.Count) cbHydroSplitVersion.SelectedIndex = wersja;
+            rbKWh.Checked = ciag[3] == '1';
+            rbGJ.Checked = !rbKWh.Checked;
+            cbHourFrom.Text = Convert.ToInt16(ciag.Substring(5, 2)).ToString();
+            cbHourTo.Text = Convert.ToInt16(ciag.Substring(7, 2)).ToString();
+            nudInterwal.Value = Convert.ToInt16(ciag.Substring(17, 3));
+            RadioButton[] litry = { rb1litr, rb10litrow, rb100litrow, rb1000litrow };
+            litry[ciag[44] - '1'].Checked = true;
+            numericDzienZapisuHistorii.Value = Convert.ToInt16(ciag.Substring(45, 3));
+            CheckBox[] pola = { chSelectedHours, chMonday, chTuesday, chWednesday, chThursday, chFriday, chSaturday, chSunday, chAktualizacjaInterwalu,
+                chSelectedMonths, chStyczen, chLuty, chMarzec, chKwiecien, chMaj, chCzerwiec, chLipiec, chSierpien, chWrzesien, chPazdziernik, chListopad, chGrudzien,
+                chSzyfrowanie, chHeatingHistory, chCoolHistory, chInternalDateAndTime, chBatteryState, chCoolingEnergyOnMemoryDay, chHeatingEnergyOnMemoryDay,
+                chAktualizacjaDataCzas, chKasujAlarmy, chAktualizacjaWskazania, chHistoriaWskazan, chStanBaterii, chKasujHistorie };
+            int[] pozycje = { 4, 9, 10, 11, 12, 13, 14, 15, 16, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 42, 43, 48, 49, 50, 51 };
+            for (int p = 0; p < pola.Length; p++)
+                pola[p].Checked = ciag[pozycje[p]] == '1';
         }
 
         /// <summary>

@@ -147,164 +147,285 @@ namespace PCComm
 
 
         }
+        // conf0 (TXH): bit0 aktualizacja interwału (chAktualizacjaInterwalu), bit1 aktualizacja
+        // daty i czasu (chAktualizacjaDataCzas), bit2 kasowanie alarmów (chKasujAlarmy), bit3
+        // szyfrowanie (chSzyfrowanie), bity 4-7 zero.
         private byte conf0()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chAktualizacjaInterwalu.Checked) wynik |= 0x01;
+            if (chAktualizacjaDataCzas.Checked) wynik |= 0x02;
+            if (chKasujAlarmy.Checked) wynik |= 0x04;
+            if (chSzyfrowanie.Checked) wynik |= 0x08;
+            return wynik;
         }
 
+        // conf1 (TXH): dane dodatkowe w ramce: bit0 historia ciepła, bit1 historia chłodu, bit2
+        // wewnętrzna data i czas, bit3 stan baterii, bit4 chłód w dniu zapamiętania, bit5 ciepło w
+        // dniu zapamiętania, bity 6-7 zero.
         private byte conf1()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chHeatingHistory.Checked) wynik |= 0x01;
+            if (chCoolHistory.Checked) wynik |= 0x02;
+            if (chInternalDateAndTime.Checked) wynik |= 0x04;
+            if (chBatteryState.Checked) wynik |= 0x08;
+            if (chCoolingEnergyOnMemoryDay.Checked) wynik |= 0x10;
+            if (chHeatingEnergyOnMemoryDay.Checked) wynik |= 0x20;
+            return wynik;
         }
 
+        // conf2: wantowany licznik, czyli interwał nadawania w sekundach (nudInterwal);
+        // [0] msb, [1] lsb.
         private byte[] conf2()
         {
-            throw new NotImplementedException();
+            int interwal = Convert.ToInt32(nudInterwal.Value);
+            return new byte[] { (byte)(interwal >> 8), (byte)(interwal & 0xFF) };
         }
 
+        // conf3 (TXH): numer wersji HydroSplita, indeks pozycji cbHydroSplitVersion.
         private byte conf3()
         {
-            throw new NotImplementedException();
+            return (byte)indeksWybranejWersjiHydroSplita();
         }
 
+        // conf4: poziom startowy; [0] msb zero, [1] lsb moc nadajnika z cbTransmisionPower
+        // (cyfra szesnastkowa 1..A).
         private byte[] conf4()
         {
-            throw new NotImplementedException();
+            return new byte[] { 0, Convert.ToByte(cbTransmisionPower.Text, 16) };
         }
 
+        // conf5 (TXH): bit0 nadawanie tylko w zakresie godzin (chSelectedHours), bit1 tylko w
+        // zaznaczonych miesiącach (chSelectedMonths), bity 2-7 zero.
         private byte conf5()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chSelectedHours.Checked) wynik |= 0x01;
+            if (chSelectedMonths.Checked) wynik |= 0x02;
+            return wynik;
         }
 
+        // conf6: sześć bajtów budzenia (harmonogram nadawania):
+        // [0] dni: bit0 poniedziałek .. bit6 niedziela;
+        // [1] godziny 0-7, [2] godziny 8-15, [3] godziny 16-23: bit n to nadawanie w godzinie n,
+        //     przy chSelectedHours od cbHourFrom do cbHourTo (bez niej), bez niej wszystkie;
+        // [4] miesiące: bit0 styczeń .. bit7 sierpień, [5] bit0 wrzesień .. bit3 grudzień,
+        //     przy chSelectedMonths tylko zaznaczone, bez niej wszystkie.
         private byte[] conf6()
         {
-            throw new NotImplementedException();
+            byte[] wynik = new byte[6];
+            CheckBox[] dni = { chMonday, chTuesday, chWednesday, chThursday, chFriday, chSaturday, chSunday };
+            for (int d = 0; d < dni.Length; d++)
+                if (dni[d].Checked) wynik[0] |= (byte)(1 << d);
+            for (int h = 0; h < 24; h++)
+                if (!chSelectedHours.Checked || (h >= Convert.ToInt16(cbHourFrom.Text) && h < Convert.ToInt16(cbHourTo.Text)))
+                    wynik[1 + h / 8] |= (byte)(1 << (h % 8));
+            CheckBox[] miesiace = { chStyczen, chLuty, chMarzec, chKwiecien, chMaj, chCzerwiec, chLipiec, chSierpien, chWrzesien, chPazdziernik, chListopad, chGrudzien };
+            for (int m = 0; m < miesiace.Length; m++)
+                if (!chSelectedMonths.Checked || miesiace[m].Checked)
+                    wynik[4 + m / 8] |= (byte)(1 << (m % 8));
+            return wynik;
         }
 
+        // conf7: jednostka energii: bit0 GJ (rbGJ), zero to kWh.
         private byte conf7()
         {
-            throw new NotImplementedException();
+            return (byte)(rbGJ.Checked ? 0x01 : 0x00);
         }
 
+        // conf0 (Qualcosonic): numery bitów z nazw pól: bit0 dane chwilowe, bit1 informacja o
+        // chłodzeniu, bit2 kasowanie alarmów, bit4 aktualizacja daty i godziny, bit6 informacja o
+        // temperaturach, bit7 ciepło w dniu zapamiętania; bity 3 i 5 zero.
         private byte conf0_Qualcosonic()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chQS_conf0_bit0_instant_data.Checked) wynik |= 0x01;
+            if (chQS_conf0_bit1_information_about_cooling.Checked) wynik |= 0x02;
+            if (chQS_conf0_bit2_erase_alarms.Checked) wynik |= 0x04;
+            if (chQS_conf0_bit4_update_date_and_hour.Checked) wynik |= 0x10;
+            if (chQS_conf0_bit6_information_about_temepratures.Checked) wynik |= 0x40;
+            if (chQS_conf0_bit7_energy_on_set_day_for_heating.Checked) wynik |= 0x80;
+            return wynik;
         }
 
+        // conf1 (Qualcosonic): bity 0-2 historia: 0 wyłączona, 1 12 mies. ciepła, 2 12 mies. ciepła
+        // i chłodu, 3 6 mies. ciepła i impulsów, 4 6 mies. ciepła, chłodu i impulsów; bit4
+        // informacja z dodatkowych wejść impulsowych.
         private byte conf1_Qualcosonic()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (rbQSHistoric1.Checked) wynik = 1;
+            else if (rbQSHistoric2.Checked) wynik = 2;
+            else if (rbQSHistoric3.Checked) wynik = 3;
+            else if (rbQSHistoric4.Checked) wynik = 4;
+            if (chQS_conf1_bit4_additional_inputs_information.Checked) wynik |= 0x10;
+            return wynik;
         }
 
+        // conf2 (Qualcosonic): interwał jak conf2.
         private byte[] conf2_Qualcosonic()
         {
-            throw new NotImplementedException();
+            return conf2();
         }
 
+        // conf3 (Qualcosonic): dni nadawania jak bajt [0] conf6.
         private byte conf3_Qualcosonic()
         {
-            throw new NotImplementedException();
+            return conf6()[0];
         }
 
+        // conf4 (Qualcosonic): poziom startowy jak conf4.
         private byte[] conf4_Qualcosonic()
         {
-            throw new NotImplementedException();
+            return conf4();
         }
 
+        // conf5 (Qualcosonic): bit0 aktualizacja interwału (chAktualizacjaInterwalu).
         private byte conf5_Qualcosonic()
         {
-            throw new NotImplementedException();
+            return (byte)(chAktualizacjaInterwalu.Checked ? 0x01 : 0x00);
         }
 
+        // conf7 (Qualcosonic): jednostka energii jak conf7.
         private byte conf7_Qualcosonic()
         {
-            throw new NotImplementedException();
+            return conf7();
         }
 
+        // conf0 (Hydrosplit M3): bit1 informacja o chłodzeniu, bit6 temperatury chwilowe, jak w
+        // conf0_Qualcosonic; pozostałe bity zero.
         private byte conf0_M3()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chM3CoolingInfo.Checked) wynik |= 0x02;
+            if (chM3TemperaturesInfo.Checked) wynik |= 0x40;
+            return wynik;
         }
 
+        // conf1 (Hydrosplit M3): bity 0-2 historia jak w conf1_Qualcosonic (rbM3HistoryNone 0 ..
+        // rbM3History4 4), bit4 dodatkowe liczniki impulsów.
         private byte conf1_M3()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (rbM3History1.Checked) wynik = 1;
+            else if (rbM3History2.Checked) wynik = 2;
+            else if (rbM3History3.Checked) wynik = 3;
+            else if (rbM3History4.Checked) wynik = 4;
+            if (chM3AdditionalPulseCounters.Checked) wynik |= 0x10;
+            return wynik;
         }
 
+        // conf2 (Hydrosplit M3): interwał jak conf2.
         private byte[] conf2_M3()
         {
-            throw new NotImplementedException();
+            return conf2();
         }
 
+        // conf3 (Hydrosplit M3): dni nadawania jak bajt [0] conf6.
         private byte conf3_M3()
         {
-            throw new NotImplementedException();
+            return conf6()[0];
         }
 
+        // conf4 (Hydrosplit M3): poziom startowy jak conf4.
         private byte[] conf4_M3()
         {
-            throw new NotImplementedException();
+            return conf4();
         }
 
+        // conf5 (Hydrosplit M3): bit0 aktualizacja interwału, bit1 aktualizacja daty i czasu, bit2
+        // kasowanie alarmów, jak bity 0-2 conf0.
         private byte conf5_M3()
         {
-            throw new NotImplementedException();
+            return (byte)(conf0() & 0x07);
         }
 
+        // conf7 (Hydrosplit M3): jednostka energii jak conf7.
         private byte conf7_M3()
         {
-            throw new NotImplementedException();
+            return conf7();
         }
 
+        // TXE conf0: bity 0-3 jak conf0, bit4 aktualizacja wskazania (chAktualizacjaWskazania),
+        // bit5 kasowanie historii wskazań (chKasujHistorie).
         private byte TXE_conf0_Gen5()
         {
-            throw new NotImplementedException();
+            byte wynik = conf0();
+            if (chAktualizacjaWskazania.Checked) wynik |= 0x10;
+            if (chKasujHistorie.Checked) wynik |= 0x20;
+            return wynik;
         }
 
+        // TXE conf1: bit0 historia wskazań (chHistoriaWskazan), bit1 stan baterii (chStanBaterii).
         private byte TXE_conf1_Gen5()
         {
-            throw new NotImplementedException();
+            byte wynik = 0;
+            if (chHistoriaWskazan.Checked) wynik |= 0x01;
+            if (chStanBaterii.Checked) wynik |= 0x02;
+            return wynik;
         }
 
+        // TXE conf2: interwał jak conf2.
         private byte[] TXE_conf2_Gen5()
         {
-            throw new NotImplementedException();
+            return conf2();
         }
 
+        // TXE conf3: dzień miesiąca zapisu historii (numericDzienZapisuHistorii).
         private byte TXE_conf3()
         {
-            throw new NotImplementedException();
+            return Convert.ToByte(numericDzienZapisuHistorii.Value);
         }
 
+        // TXE conf4: poziom startowy; [0] msb mnożnik jednostek jako wykładnik dziesiątki (1 kWh 0,
+        // 10 kWh 1, 100 kWh 2, 1000 kWh 3), [1] lsb moc nadajnika jak w conf4.
         private byte[] TXE_conf4()
         {
-            throw new NotImplementedException();
+            return new byte[] { TXE_conf8(), conf4()[1] };
         }
 
+        // TXE conf5: zakres godzin i miesięcy jak conf5.
         private byte TXE_conf5_Gen5()
         {
-            throw new NotImplementedException();
+            return conf5();
         }
 
+        // TXE conf6: bajty budzenia jak conf6.
         private byte[] TXE_conf6()
         {
-            throw new NotImplementedException();
+            return conf6();
         }
 
+        // TXE conf7: jednostka TXE OMS, indeks w cbUnitsOfMeasure: 0 kWh, 1 kJ, 2 Joule, 3 kCal,
+        // 4 BTU; bez wyboru 0.
         private byte TXE_conf7()
         {
-            throw new NotImplementedException();
+            return (byte)Math.Max(0, cbUnitsOfMeasure.SelectedIndex);
         }
 
+        // TXE conf8: mnożnik impulsów GEN2 jako wykładnik dziesiątki: 1 kWh 0, 10 kWh 1, 100 kWh 2,
+        // 1000 kWh 3.
         private byte TXE_conf8()
         {
-            throw new NotImplementedException();
+            if (rb10litrow.Checked) return 1;
+            if (rb100litrow.Checked) return 2;
+            if (rb1000litrow.Checked) return 3;
+            return 0;
         }
 
+        /// <summary>
+        /// Keeps both programming packets in step with the tab, so a configuration request that
+        /// arrives by radio is answered with the current settings, and samples the size of the
+        /// readings buffer.
+        /// </summary>
         private void timerAktualizacjaDanych_Tick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            aktualizacja_danych_programowania();
+            aktualizacja_danych_programowania_TXE();
+            DodajDoBufora(comm.listaOdczytow.Count);
+            // Bufor nie urósł przez 20 taktów (4 s): reszta odczytów może być przypisana w całości.
+            if (WszystkieTakieSame()) pierwszeWczytanie = true;
         }
 
         /// <summary>
@@ -461,22 +582,52 @@ namespace PCComm
 
         private void chUkrywajOdczytane_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            ukrywanie = chUkrywajOdczytane.Checked;
+            pokazRekordy();
         }
 
+        /// <summary>
+        /// Hides the grid of meters outside the list with its buttons and gives its height to the
+        /// readings grid, or shows it again.
+        /// </summary>
         private void btPrzelaczSpozaListy_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            bool pokaz = !gvSpozaListy.Visible;
+            gvSpozaListy.Visible = pokaz;
+            labSpozaListy.Visible = pokaz;
+            btCzyscSpozaListy.Visible = pokaz;
+            btZapiszSpozaListy.Visible = pokaz;
+            btPrzerzucWszystkie.Visible = pokaz;
+            btNieskojarzonyDoListy.Visible = pokaz;
+            gvOdczyty.Height = pokaz ? gvSpozaListy.Top - 4 - gvOdczyty.Top : gvSpozaListy.Bottom - gvOdczyty.Top;
+            btPrzelaczSpozaListy.Text = pokaz ? "\\/" : "/\\";
         }
 
+        /// <summary>
+        /// Fills cbSpisUlic with the streets of the readings table, each once.
+        /// </summary>
         private void budujSpisUlic()
         {
-            throw new NotImplementedException();
+            cbSpisUlic.Items.Clear();
+            foreach (DataRow wiersz in odczytyTab.Rows)
+            {
+                string ulica = wiersz[colZarzadzanieUlica].ToString();
+                if (ulica.Length > 0 && !cbSpisUlic.Items.Contains(ulica)) cbSpisUlic.Items.Add(ulica);
+            }
         }
 
+        /// <summary>
+        /// Filters the readings shown: the street chosen in cbSpisUlic while chFiltrujUlice is on,
+        /// and no rows marked in colUkryty while read rows are hidden.
+        /// </summary>
         private void pokazRekordy()
         {
-            throw new NotImplementedException();
+            string filtr = "";
+            if (chFiltrujUlice.Checked && cbSpisUlic.Text.Length > 0)
+                filtr = "[" + odczytyTab.Columns[colZarzadzanieUlica].ColumnName + "] = '" + cbSpisUlic.Text.Replace("'", "''") + "'";
+            if (ukrywanie)
+                filtr += (filtr.Length > 0 ? " AND " : "") + "[" + odczytyTab.Columns[colUkryty].ColumnName + "] = false";
+            odczytyTab.DefaultView.RowFilter = filtr;
         }
 
         private void cbSpisUlic_Click(object sender, EventArgs e)

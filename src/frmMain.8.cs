@@ -261,6 +261,12 @@ namespace PCComm
             // cbUnitsOfMeasure
             // 
             this.cbUnitsOfMeasure.FormattingEnabled = true;
+            this.cbUnitsOfMeasure.Items.AddRange(new object[] {
+            "kWh",
+            "kJ",
+            "Joule",
+            "kCal",
+            "BTU"});
             this.cbUnitsOfMeasure.Location = new System.Drawing.Point(186, 1);
             this.cbUnitsOfMeasure.Name = "cbUnitsOfMeasure";
             this.cbUnitsOfMeasure.Size = new System.Drawing.Size(137, 24);

@@ -10,6 +10,7 @@ namespace PCComm
         private int rozmiarRozkurczony = 502;
         private bool przerzucanieWszystkichDoListy = false;
         private bool blokadaSortowania = false;
+        public string zalogowanyUzytkownik = Environment.UserName;
 
         private void ZapiszRejestr()
         {
@@ -705,7 +706,7 @@ namespace PCComm
 
         private void ustawProgramDlaUzytkownika()
         {
-            throw new NotImplementedException();
+            labZalogowanyUzytkownik.Text = zalogowanyUzytkownik;
         }
 
         private void btWyloguj_Click(object sender, EventArgs e)

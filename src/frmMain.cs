@@ -53,7 +53,7 @@ namespace PCComm
             this.workerThread.Start();
             this.wczytajUstawienia();
             this.zbudujTabeleOdczytow();
-            this.wczytajZrzutBufora();
+            this.wczytajZrzutBufora(this.plikBufora);
             this.fazaLadowaniaProgramu = false;
         }
 
@@ -102,6 +102,9 @@ namespace PCComm
             this.comm.hasloUzytkownika = this.comm.HexToByte(key.GetValue("bmtkey", "000000000000").ToString());
             this.chHasloUstalone.Checked = this.jestHaslo();
             this.BiezaceSzerokosciKolumn = key.GetValue("ColumnWidths", "").ToString();
+            this.konfiguracjaFabryczna = this.ciagKonfiguracji();
+            int zestawy = this.liczKonfiguracjeWRejestrze();
+            if (zestawy > 0) this.wczytajKonfiguracje(key.GetValue("confsettings" + zestawy).ToString());
             key.Close();
         }
 
@@ -148,12 +151,12 @@ namespace PCComm
             this.UstawKolumnyOdczytow();
         }
 
-        // Odczytuje bufor odczytów z pliku zrzutu (pierwsza linia to nagłówek zrzutBufora).
-        private void wczytajZrzutBufora()
+        // Odczytuje bufor odczytów z pliku w układzie zrzutBufora (pierwsza linia to nagłówek).
+        private void wczytajZrzutBufora(string sciezka)
         {
-            if (File.Exists(this.plikBufora))
+            if (File.Exists(sciezka))
             {
-                string[] linie = File.ReadAllLines(this.plikBufora);
+                string[] linie = File.ReadAllLines(sciezka);
                 for (int l = 1; l < linie.Length; l++)
                 {
                     if (linie[l].Length > 0) this.comm.listaOdczytow.Add(linie[l]);

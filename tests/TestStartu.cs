@@ -127,7 +127,7 @@ namespace PCComm.Tests
             using (frmMain okno = Pomocnik.NoweOkno())
             {
                 Pomocnik.UstawPole(okno, "plikBufora", plik);
-                Pomocnik.Wywolaj(okno, "wczytajZrzutBufora");
+                Pomocnik.Wywolaj(okno, "wczytajZrzutBufora", plik);
                 object comm = Pomocnik.Pole<object>(okno, "comm");
                 Assert.Equal(wpisy, Pomocnik.Pole<ArrayList>(comm, "listaOdczytow").ToArray());
             }
