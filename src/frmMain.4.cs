@@ -763,7 +763,7 @@ namespace PCComm {
                     // the chart is still cleared below.
                     if (this.odczytyTab.Rows.Count != 0) {
                         for (int i = 0; i < this.odczytyTab.Rows.Count; i++) {
-                            if (this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal] != null) {
+                            if (this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal].ToString().Length > 0) {
                                 double num6;
                                 num4++;
                                 string s = this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal].ToString();

@@ -15,7 +15,8 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
-        private string separatorImport = ";";
+        // Rozdziela pola zapisu importSetup; nie ';', bo ten bywa separatorem samego pliku CSV.
+        private string separatorImport = "|";
         // Wiersz gvLista, od którego drukuje następna strona.
         private int i = 0;
         private bool pierwszeWywolanieWydruku = true;
@@ -115,7 +116,7 @@ namespace PCComm
                     ok &= WpiszDoKombo(cbKolumnaID, czesci[8]);
                 tbImportSeparator.Text = (czesci[7]);
                 // Position of the encoding token depends on which form was read. Example:
-                // "A;B;C;D;E;F;G;,;DOS" splits into 9 parts, so od stays 8; with an ID field it is
+                // "A|B|C|D|E|F|G|,|DOS" splits into 9 parts, so od stays 8; with an ID field it is
                 // 11 parts and od becomes 9.
                 int od = 8;
                 if (czesci.Length > 9) od = 9;

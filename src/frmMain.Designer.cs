@@ -706,7 +706,9 @@ namespace PCComm
 
         private void ustawProgramDlaUzytkownika()
         {
+            // Zalogowany użytkownik zarządza hasłem szyfrowania transmisji.
             labZalogowanyUzytkownik.Text = zalogowanyUzytkownik;
+            grHasloSzyfrowaniaTransmisji.Visible = true;
         }
 
         private void btWyloguj_Click(object sender, EventArgs e)

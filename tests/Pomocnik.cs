@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using Xunit;
 
@@ -28,6 +31,22 @@ namespace PCComm.Tests
         public static void UsunKluczTestowy()
         {
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(KluczTestowy, false);
+        }
+
+        // Odbiornik zastępczy ze stubs/receiver na pseudoterminalu "port"; jego wydruk trafia do "linie".
+        public static Process Odbiornik(string port, List<string> linie, params string[] ramki)
+        {
+            string katalog = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/receiver"));
+            string plik = Path.GetTempFileName();
+            File.WriteAllLines(plik, ramki);
+            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + Path.Combine(katalog, "odbiornik.py") + "\" \"" + plik + "\" --port " + port + " --co 1 --ack");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            Process odbiornik = Process.Start(start);
+            odbiornik.OutputDataReceived += (s, e) => { if (e.Data != null) lock (linie) linie.Add(e.Data); };
+            odbiornik.BeginOutputReadLine();
+            for (int i = 0; i < 50 && !File.Exists(port); i++) System.Threading.Thread.Sleep(100);
+            return odbiornik;
         }
 
         public static T Pole<T>(object obiekt, string nazwa)

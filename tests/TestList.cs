@@ -1,0 +1,206 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class TestList
+    {
+        static void Dodaj(frmMain okno, string id, string radio, string ulica)
+        {
+            okno.gvLista.Rows.Add(id, "W" + id, radio, ulica, id, "Nowak", "Anna", "Gdańsk");
+        }
+
+        [Fact]
+        public void ListaZapisanaWeWlasnymUkladzieZOdzyskanymUsunietymRekordem()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "pccomm-lista.15t");
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                object comm = Pomocnik.Pole<object>(okno, "comm");
+                Pomocnik.UstawPole(comm, "hasloUzytkownika", Pomocnik.Wywolaj(okno, "haslo2hash", "haslo1"));
+                Dodaj(okno, "1", "11111111", "Polna");
+                Dodaj(okno, "2", "22222222", "Polna");
+                Dodaj(okno, "3", "33333333T", "Lipowa");
+                okno.plikAktualnejListy = plik;
+                Pomocnik.Pole<TextBox>(okno, "edNazwaListy").Text = "Blok 1";
+                okno.btZapisz_Click(null, EventArgs.Empty);
+                string[] linie = File.ReadAllLines(plik);
+                Assert.Equal("Blok 1|" + Pomocnik.Wywolaj(comm, "ByteToHexWithoutSpace", Pomocnik.Wywolaj(okno, "haslo2hash", "haslo1")), linie[0]);
+                Assert.Equal("3;W3;33333333T;Lipowa;3;Nowak;Anna;Gdańsk", linie[4]);
+
+                okno.gvLista.ClearSelection();
+                okno.gvLista.Rows[1].Selected = true;
+                Pomocnik.Pole<CheckBox>(okno, "chNiePytaj").Checked = true;
+                Pomocnik.Wywolaj(okno, "btUsunWodomierz_Click", null, EventArgs.Empty);
+                Assert.Equal(2, okno.gvLista.Rows.Count);
+                Assert.Contains("#2;W2;22222222;Polna;2;Nowak;Anna;Gdańsk", File.ReadAllLines(plik));
+                Assert.StartsWith("#2;", okno.skasowaneRekordy);
+
+                using (formOdzyskajDane odzysk = new formOdzyskajDane(okno))
+                {
+                    Pomocnik.Wywolaj(odzysk, "formOdzyskajDane_Load", null, EventArgs.Empty);
+                    Pomocnik.Pole<CheckedListBox>(odzysk, "clbRekordy").SetItemChecked(0, true);
+                    Pomocnik.Wywolaj(odzysk, "btOdzyskaj_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(3, okno.gvLista.Rows.Count);
+                Assert.Equal("22222222", okno.gvLista[2, 2].Value);
+                Assert.Equal("", okno.skasowaneRekordy);
+            }
+            File.Delete(plik);
+        }
+
+        [Fact]
+        public void PowtorzoneNumeryRadiaSaZaznaczone()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Dodaj(okno, "1", "11111111", "Polna");
+                Dodaj(okno, "2", "11111111", "Polna");
+                Dodaj(okno, "3", "11111111T", "Polna");
+                Dodaj(okno, "4", "", "Polna");
+                Dodaj(okno, "5", "", "Polna");
+                Pomocnik.Wywolaj(okno, "SprawdzPowtarzalnoscRekordow", false);
+                Assert.Equal(Color.Red, okno.gvLista[2, 0].Style.BackColor);
+                Assert.Equal(Color.Red, okno.gvLista[2, 1].Style.BackColor);
+                Assert.NotEqual(Color.Red, okno.gvLista[2, 2].Style.BackColor);
+                Assert.NotEqual(Color.Red, okno.gvLista[2, 3].Style.BackColor);
+                okno.gvLista[2, 1].Value = "22222222";
+                Pomocnik.Wywolaj(okno, "SprawdzPowtarzalnoscRekordow", false);
+                Assert.NotEqual(Color.Red, okno.gvLista[2, 0].Style.BackColor);
+            }
+        }
+
+        [Fact]
+        public void SzerokosciKolumnWracajaZRejestru()
+        {
+            Pomocnik.UsunKluczTestowy();
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
+                okno.gvOdczyty.Columns[0].Width = 123;
+                okno.gvOdczyty.Columns[8].Width = 77;
+                Pomocnik.Wywolaj(okno, "btZapiszKonfiguracjeSzerokosciKolumn_Click", null, EventArgs.Empty);
+                okno.gvOdczyty.Columns[0].Width = 40;
+                Pomocnik.Wywolaj(okno, "btPrzywrocKonfiguracjeSzerokosciKolumn_Click", null, EventArgs.Empty);
+                Assert.Equal(123, okno.gvOdczyty.Columns[0].Width);
+            }
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.Wywolaj(okno, "wczytajUstawienia");
+                Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
+                Assert.Equal(77, okno.gvOdczyty.Columns[8].Width);
+            }
+            Pomocnik.UsunKluczTestowy();
+        }
+
+        [Fact]
+        public void ImportCsvPrzezZapamietaneKolumnyTrafiaNaListe()
+        {
+            Pomocnik.UsunKluczTestowy();
+            string plik = Path.Combine(Path.GetTempPath(), "pccomm-import.csv");
+            // Poza polskim i rosyjskim program czyta plik importu jako Unicode (UTF-16).
+            File.WriteAllText(plik, "Lp;Radio;Ulica;Lokal;Nazwisko;Imie\r\n\"7\";11112222;Polna;3;Nowak;Anna\r\n8;33334444;Lipowa;4;Kowal;Jan\r\n", System.Text.Encoding.Unicode);
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.Wywolaj(okno, "wczytajUstawienia");
+                string[] naglowek = { "Lp", "Radio", "Ulica", "Lokal", "Nazwisko", "Imie" };
+                string[] kombi = { "cbKolumnaNrWodomierza", "cbKolumnaRadioNr", "cbKolumnaUlica", "cbKolumnaNr", "cbKolumnaNazwisko", "cbKolumnaImie", "cbKolumnaMiasto", "cbKolumnaID" };
+                foreach (string k in kombi) Pomocnik.Wywolaj(okno, "wypelnijCombo", naglowek, Pomocnik.Pole<ComboBox>(okno, k));
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaRadioNr").Text = "01 Radio";
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaUlica").Text = "02 Ulica";
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaNr").Text = "03 Lokal";
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaNazwisko").Text = "04 Nazwisko";
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaID").Text = "00 Lp";
+                Pomocnik.Wywolaj(okno, "zapiszKolumnyImportuDoRejestru");
+                Pomocnik.Pole<ComboBox>(okno, "cbKolumnaRadioNr").Text = "-";
+                Assert.True((bool)Pomocnik.Wywolaj(okno, "odczytajKolumnyImportuZRejestr"));
+                Assert.Equal("01 Radio", Pomocnik.Pole<ComboBox>(okno, "cbKolumnaRadioNr").Text);
+
+                Pomocnik.Pole<TextBox>(okno, "tbPlikDoImportu").Text = plik;
+                Pomocnik.Wywolaj(okno, "btImportPodglad_Click", null, EventArgs.Empty);
+                Pomocnik.Wywolaj(okno, "btPrzerzucDoListy_Click", null, EventArgs.Empty);
+                Assert.Equal(2, okno.gvLista.Rows.Count);
+                Assert.Equal(new object[] { "7", "", "11112222", "Polna", "3", "Nowak", "", "" },
+                    new object[] { okno.gvLista[0, 0].Value, okno.gvLista[1, 0].Value, okno.gvLista[2, 0].Value, okno.gvLista[3, 0].Value, okno.gvLista[4, 0].Value, okno.gvLista[5, 0].Value, okno.gvLista[6, 0].Value, okno.gvLista[7, 0].Value });
+            }
+            File.Delete(plik);
+            Pomocnik.UsunKluczTestowy();
+        }
+
+        [Fact]
+        public void OdczytyZapisaneZWybranymiKolumnamiIStatystyka()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "pccomm-odczyty.csv");
+            string xml = Path.Combine(Path.GetTempPath(), "pccomm-odczyty.xml");
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
+                okno.odczytyTab.Rows.Add(new object[] { "1", "W1", "11111111" })[8] = "12.5";
+                okno.odczytyTab.Rows.Add(new object[] { "2", "W2", "22222222" });
+                okno.odczytyTab.Rows.Add(new object[] { "3", "W3", "33333333" })[8] = "7.5";
+                ListBox wybrane = Pomocnik.Pole<ListBox>(okno, "lbExportSelected");
+                wybrane.Items.Add("02 " + okno.odczytyTab.Columns[2].ColumnName);
+                wybrane.Items.Add("08 " + okno.odczytyTab.Columns[8].ColumnName);
+                Pomocnik.Wywolaj(okno, "ZapiszWlasnyFormatOdczytow", csv);
+                Assert.Equal(new[] { "\"Radio No.\";\"Heat\"", "11111111;12.5", "22222222;", "33333333;7.5" },
+                    File.ReadAllText(csv, System.Text.Encoding.Unicode).Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+                Assert.Equal(csv, okno.PlikOdczytow);
+                Pomocnik.Wywolaj(okno, "ZapiszOdczytyXML", xml);
+                string tekst = File.ReadAllText(xml);
+                Assert.Contains("<ss:Data ss:Type=\"String\">Heat</ss:Data>", tekst);
+                Assert.Contains(">12.5</ss:Data>", tekst);
+
+                Pomocnik.Wywolaj(okno, "btObliczStatystyki_Click", null, EventArgs.Empty);
+                Assert.Equal("20", Pomocnik.Pole<TextBox>(okno, "tbSumaWskazan").Text);
+                Assert.Equal("10", Pomocnik.Pole<TextBox>(okno, "tbSrednieWskazanie").Text);
+                Assert.Equal(2, Pomocnik.Pole<System.Windows.Forms.DataVisualization.Charting.Chart>(okno, "chartWykres").Series[0].Points.Count);
+            }
+            File.Delete(csv);
+            File.Delete(xml);
+        }
+
+        [Fact]
+        public void FiltrUlicyPokazujeTylkoJejOdczyty()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
+                Dodaj(okno, "1", "11111111", "Polna");
+                Dodaj(okno, "2", "22222222", "Lipowa");
+                Dodaj(okno, "3", "33333333", "Polna");
+                Pomocnik.Wywolaj(okno, "btWczytaj_Click", null, EventArgs.Empty);
+                ComboBox ulice = Pomocnik.Pole<ComboBox>(okno, "cbSpisUlic");
+                Assert.Equal(new object[] { "Polna", "Lipowa" }, new ArrayList(ulice.Items).ToArray());
+                ulice.Text = "Polna";
+                Pomocnik.Pole<CheckBox>(okno, "chFiltrujUlice").Checked = true;
+                Assert.Equal(2, okno.odczytyTab.DefaultView.Count);
+                Pomocnik.Pole<CheckBox>(okno, "chFiltrujUlice").Checked = false;
+                Pomocnik.Wywolaj(okno, "pokazRekordy");
+                Assert.Equal(3, okno.odczytyTab.DefaultView.Count);
+            }
+        }
+
+        [Fact]
+        public void PoZalogowaniuStronaStartowaPokazujeUzytkownika()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            using (Logowanie logowanie = new Logowanie(okno))
+            {
+                Pomocnik.Wywolaj(logowanie, "Logowanie_Load", null, EventArgs.Empty);
+                TextBox nazwa = Pomocnik.Pole<TextBox>(logowanie, "tbUzytkownik");
+                nazwa.Text = " ";
+                Pomocnik.Wywolaj(logowanie, "btZaloguj_Click", null, EventArgs.Empty);
+                Assert.Equal(Environment.UserName, okno.zalogowanyUzytkownik);
+                nazwa.Text = "Serwisant";
+                Pomocnik.Wywolaj(logowanie, "btZaloguj_Click", null, EventArgs.Empty);
+                Pomocnik.Wywolaj(okno, "ustawProgramDlaUzytkownika");
+                Assert.Equal("Serwisant", Pomocnik.Pole<Label>(okno, "labZalogowanyUzytkownik").Text);
+            }
+        }
+    }
+}
