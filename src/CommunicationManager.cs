@@ -547,7 +547,8 @@ namespace PCComm
                 if (portOtwarty)
                     iloscBajtow = comPort.BytesToRead;
                 byte[] odebrane = new byte[iloscBajtow];
-                if (portOtwarty)
+                // Pod Mono Read(…, 0) czeka na pierwszy bajt, więc bez danych nie czytamy.
+                if (portOtwarty && iloscBajtow > 0)
                     comPort.Read(odebrane, 0, iloscBajtow);
 
                 int staraDlugosc = bufor.Length;

@@ -892,9 +892,11 @@ namespace PCComm
 
         private void btZapiszKonfiguracjeJakoDomyslna_Click(object sender, EventArgs e)
         {
-            // Kolejny zestaw confsettingsN; start wczytuje ostatni.
+            // Kolejny zestaw confsettingsN; start wczytuje ostatni. Liczenie zamyka klucz (pod
+            // Mono także inne jego otwarte kopie), więc idzie przed otwarciem go do zapisu.
+            int numer = liczKonfiguracjeWRejestrze() + 1;
             RegistryKey rejestr = Registry.CurrentUser.OpenSubKey(kluczRejestru, true);
-            rejestr.SetValue("confsettings" + (liczKonfiguracjeWRejestrze() + 1).ToString(), ciagKonfiguracji());
+            rejestr.SetValue("confsettings" + numer.ToString(), ciagKonfiguracji());
             rejestr.Close();
         }
 

@@ -102,10 +102,17 @@ namespace PCComm
             this.comm.hasloUzytkownika = this.comm.HexToByte(key.GetValue("bmtkey", "000000000000").ToString());
             this.chHasloUstalone.Checked = this.jestHaslo();
             this.BiezaceSzerokosciKolumn = key.GetValue("ColumnWidths", "").ToString();
+            key.Close();
+            // Zakładka konfiguracji modułów: ostatni zestaw zapisany jako domyślny. Pod Mono
+            // zamknięcie klucza unieważnia inne otwarte kopie, więc liczenie idzie osobno.
             this.konfiguracjaFabryczna = this.ciagKonfiguracji();
             int zestawy = this.liczKonfiguracjeWRejestrze();
-            if (zestawy > 0) this.wczytajKonfiguracje(key.GetValue("confsettings" + zestawy).ToString());
-            key.Close();
+            if (zestawy > 0)
+            {
+                key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(this.kluczRejestru);
+                this.wczytajKonfiguracje(key.GetValue("confsettings" + zestawy).ToString());
+                key.Close();
+            }
         }
 
         // Tabela odczytów ma kolumny gvOdczyty z projektanta, w tej samej kolejności, nazwane

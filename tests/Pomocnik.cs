@@ -14,9 +14,17 @@ namespace PCComm.Tests
     {
         const BindingFlags Wszystkie = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        public const string KluczTestowy = @"Software\PCComm.Testy";
+        // Klucz rejestru testu: nowy dla każdego testu, który zaczyna od czystych ustawień. Mono
+        // pamięta otwarte klucze, więc usunięty klucz nie wraca pod tą samą nazwą.
+        public static string KluczTestowy = @"Software\PCComm.Testy\0";
+        static int numerKlucza = 0;
 
-        // Okno jak w Program.Main, ze słownikiem z katalogu testów i własnym kluczem rejestru;
+        static Pomocnik()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\PCComm.Testy", false);
+        }
+
+        // Okno jak w Program.Main, ze słownikiem z katalogu testów i kluczem rejestru testu;
         // bez frmMain_Load, więc bez sprawdzania aktywacji.
         public static frmMain NoweOkno()
         {
@@ -28,9 +36,9 @@ namespace PCComm.Tests
             return okno;
         }
 
-        public static void UsunKluczTestowy()
+        public static void NowyKluczTestowy()
         {
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(KluczTestowy, false);
+            KluczTestowy = @"Software\PCComm.Testy\" + ++numerKlucza;
         }
 
         // Odbiornik zastępczy ze stubs/receiver na pseudoterminalu "port"; jego wydruk trafia do "linie".
@@ -47,6 +55,13 @@ namespace PCComm.Tests
             odbiornik.BeginOutputReadLine();
             for (int i = 0; i < 50 && !File.Exists(port); i++) System.Threading.Thread.Sleep(100);
             return odbiornik;
+        }
+
+        public static void Zatrzymaj(Process odbiornik, string port)
+        {
+            if (!odbiornik.HasExited) odbiornik.Kill();
+            odbiornik.WaitForExit();
+            File.Delete(port);
         }
 
         public static T Pole<T>(object obiekt, string nazwa)

@@ -78,7 +78,7 @@ namespace PCComm.Tests
         [Fact]
         public void SzerokosciKolumnWracajaZRejestru()
         {
-            Pomocnik.UsunKluczTestowy();
+            Pomocnik.NowyKluczTestowy();
             using (frmMain okno = Pomocnik.NoweOkno())
             {
                 Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
@@ -95,13 +95,12 @@ namespace PCComm.Tests
                 Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
                 Assert.Equal(77, okno.gvOdczyty.Columns[8].Width);
             }
-            Pomocnik.UsunKluczTestowy();
         }
 
         [Fact]
         public void ImportCsvPrzezZapamietaneKolumnyTrafiaNaListe()
         {
-            Pomocnik.UsunKluczTestowy();
+            Pomocnik.NowyKluczTestowy();
             string plik = Path.Combine(Path.GetTempPath(), "pccomm-import.csv");
             // Poza polskim i rosyjskim program czyta plik importu jako Unicode (UTF-16).
             File.WriteAllText(plik, "Lp;Radio;Ulica;Lokal;Nazwisko;Imie\r\n\"7\";11112222;Polna;3;Nowak;Anna\r\n8;33334444;Lipowa;4;Kowal;Jan\r\n", System.Text.Encoding.Unicode);
@@ -129,7 +128,6 @@ namespace PCComm.Tests
                     new object[] { okno.gvLista[0, 0].Value, okno.gvLista[1, 0].Value, okno.gvLista[2, 0].Value, okno.gvLista[3, 0].Value, okno.gvLista[4, 0].Value, okno.gvLista[5, 0].Value, okno.gvLista[6, 0].Value, okno.gvLista[7, 0].Value });
             }
             File.Delete(plik);
-            Pomocnik.UsunKluczTestowy();
         }
 
         [Fact]

@@ -183,9 +183,7 @@ namespace PCComm.Tests
 
                     // Utrata portu: odbiornik znika razem ze swoją nazwą.
                     Pomocnik.Wywolaj(okno, "cmdOpen_Click", null, EventArgs.Empty);
-                    odbiornik.Kill();
-                    odbiornik.WaitForExit();
-                    File.Delete(port);
+                    Pomocnik.Zatrzymaj(odbiornik, port);
                     Pomocnik.Wywolaj(okno, "timerSprawdzaniePortu_Tick", null, EventArgs.Empty);
                     Assert.True((bool)Pomocnik.Wywolaj(comm, "PortIsClosed"));
                     Assert.False(Pomocnik.Pole<Button>(okno, "cmdClose").Enabled);
@@ -193,8 +191,7 @@ namespace PCComm.Tests
             }
             finally
             {
-                if (!odbiornik.HasExited) odbiornik.Kill();
-                File.Delete(port);
+                Pomocnik.Zatrzymaj(odbiornik, port);
             }
         }
     }

@@ -34,7 +34,7 @@ namespace PCComm.Tests
         [Fact]
         public void UstawieniaZapisanePrzezZapiszRejestrWracajaPrzyStarcie()
         {
-            Pomocnik.UsunKluczTestowy();
+            Pomocnik.NowyKluczTestowy();
             using (frmMain okno = Pomocnik.NoweOkno())
             {
                 Pomocnik.Wywolaj(okno, "wczytajUstawienia");
@@ -74,13 +74,12 @@ namespace PCComm.Tests
                 Assert.Equal(new[] { "01 Nr wodomierza", "08 Ciepło" }, new[] { wybrane.Items[0].ToString(), wybrane.Items[1].ToString() });
                 Assert.Equal(68, Pomocnik.Pole<ListBox>(okno, "lbExportAll").Items.Count);
             }
-            Pomocnik.UsunKluczTestowy();
         }
 
         [Fact]
         public void TabelaOdczytowMaKazdaCzytanaKolumneISiatkaJaPokazuje()
         {
-            Pomocnik.UsunKluczTestowy();
+            Pomocnik.NowyKluczTestowy();
             using (frmMain okno = Pomocnik.NoweOkno())
             {
                 Pomocnik.Wywolaj(okno, "zbudujTabeleOdczytow");
