@@ -34,6 +34,16 @@ namespace PCComm
         private void frmMain_Load(object sender, EventArgs e)
         {
             this.fazaLadowaniaProgramu = true;
+            // Przypisywanie odczytów rusza dopiero po starcie; jego takty w czasie okien startu
+            // potrzebowałyby słownika i tabeli odczytów.
+            this.timer1.Enabled = false;
+            // Ekran startowy do pokazania okna głównego; zamyka go frmMain_Shown, także gdy
+            // start kończy program bez okna.
+            this.workerThread = new System.Threading.Thread(delegate() {
+                Application.Run(new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false, BackgroundImage = PCComm.Properties.Resources.Galnenix_Mibedex_not_trasparent_SPLASH, BackgroundImageLayout = ImageLayout.Stretch });
+            });
+            this.workerThread.IsBackground = true;
+            this.workerThread.Start();
             this.WczytajTlumaczenieZPliku();
             if (this.brakPlikuTlumaczenia)
             {
@@ -45,15 +55,10 @@ namespace PCComm
                 this.Close();
                 return;
             }
-            // Ekran startowy do pokazania okna głównego; zamyka go frmMain_Shown.
-            this.workerThread = new System.Threading.Thread(delegate() {
-                Application.Run(new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false, BackgroundImage = PCComm.Properties.Resources.Galnenix_Mibedex_not_trasparent_SPLASH, BackgroundImageLayout = ImageLayout.Stretch });
-            });
-            this.workerThread.IsBackground = true;
-            this.workerThread.Start();
             this.wczytajUstawienia();
             this.zbudujTabeleOdczytow();
             this.wczytajZrzutBufora(this.plikBufora);
+            this.timer1.Enabled = true;
             this.fazaLadowaniaProgramu = false;
         }
 
@@ -73,6 +78,10 @@ namespace PCComm
                     przyciskiJezykow[j].Checked = true;
                 }
             }
+            // Teksty komunikatów programowania modułów w wybranym języku.
+            this.comm.configurationRequestReceived = this.Translate("langKonfiguracjaZadanie");
+            this.comm.ACKfrom = this.Translate("langKonfiguracjaACKod");
+            this.comm.configurationSuccess = this.Translate("langKonfiguracjaUdana");
             this.chIgnorujPlombe.Checked = key.GetValue("ignoreopen", "0").ToString() == "1";
             this.chIgnorujQmax.Checked = key.GetValue("ignoreqmax", "0").ToString() == "1";
             this.chProtectBuffer.Checked = key.GetValue("ProtectBuffer", "1").ToString() == "1";
