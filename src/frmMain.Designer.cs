@@ -706,9 +706,11 @@ namespace PCComm
 
         private void ustawProgramDlaUzytkownika()
         {
-            // Zalogowany użytkownik zarządza hasłem szyfrowania transmisji.
+            // Zalogowany użytkownik zarządza hasłem szyfrowania transmisji i ma pole serwisowe
+            // na zakładce About.
             labZalogowanyUzytkownik.Text = zalogowanyUzytkownik;
             grHasloSzyfrowaniaTransmisji.Visible = true;
+            tbOdblokowanieDev.Visible = true;
         }
 
         private void btWyloguj_Click(object sender, EventArgs e)
