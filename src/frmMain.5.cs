@@ -829,7 +829,7 @@ namespace PCComm
                 kol.HeaderText = "template";
                 kol.Name = "template";
                 kol.Visible = false;
-                kol.Width = 0;
+                kol.Width = kol.MinimumWidth;
                 gvLista.Columns.Add(kol);
                 for (int i = 0; i < gvLista.Rows.Count; i++)
                 {
@@ -874,7 +874,7 @@ namespace PCComm
                 kol.HeaderText = "template";
                 kol.Name = "template";
                 kol.Visible = false;
-                kol.Width = 0;
+                kol.Width = kol.MinimumWidth;
                 gvPodglad.Columns.Add(kol);
                 for (int i = 0; i < gvPodglad.Rows.Count; i++)
                 {

@@ -82,6 +82,14 @@ namespace PCComm
             this.comm.configurationRequestReceived = this.Translate("langKonfiguracjaZadanie");
             this.comm.ACKfrom = this.Translate("langKonfiguracjaACKod");
             this.comm.configurationSuccess = this.Translate("langKonfiguracjaUdana");
+            // Zakładka importu: nazwy kolumn listy przy ich polach wyboru.
+            this.labKolumnaNrWodomierza.Text = this.Translate("langodczytyCieplomierz");
+            this.labKolumnaRadioNr.Text = this.Translate("langgvListaRadioNR");
+            this.labKolumnaUlica.Text = this.Translate("langodczytyUlica");
+            this.labKolumnaNr.Text = this.Translate("langodczytyNr");
+            this.labKolumnaNazwisko.Text = this.Translate("langodczytyNazwisko");
+            this.labKolumnaImie.Text = this.Translate("langodczytyImie");
+            this.labKolumnaMiasto.Text = this.Translate("langodczytyMiasto");
             this.chIgnorujPlombe.Checked = key.GetValue("ignoreopen", "0").ToString() == "1";
             this.chIgnorujQmax.Checked = key.GetValue("ignoreqmax", "0").ToString() == "1";
             this.chProtectBuffer.Checked = key.GetValue("ProtectBuffer", "1").ToString() == "1";

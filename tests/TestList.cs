@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -107,6 +108,7 @@ namespace PCComm.Tests
             using (frmMain okno = Pomocnik.NoweOkno())
             {
                 Pomocnik.Wywolaj(okno, "wczytajUstawienia");
+                Assert.Equal("Street", Pomocnik.Pole<Label>(okno, "labKolumnaUlica").Text);
                 string[] naglowek = { "Lp", "Radio", "Ulica", "Lokal", "Nazwisko", "Imie" };
                 string[] kombi = { "cbKolumnaNrWodomierza", "cbKolumnaRadioNr", "cbKolumnaUlica", "cbKolumnaNr", "cbKolumnaNazwisko", "cbKolumnaImie", "cbKolumnaMiasto", "cbKolumnaID" };
                 foreach (string k in kombi) Pomocnik.Wywolaj(okno, "wypelnijCombo", naglowek, Pomocnik.Pole<ComboBox>(okno, k));
@@ -181,6 +183,47 @@ namespace PCComm.Tests
                 Pomocnik.Wywolaj(okno, "pokazRekordy");
                 Assert.Equal(3, okno.odczytyTab.DefaultView.Count);
             }
+        }
+
+        [Fact]
+        public void ListaSortowanaPoLokaluZNaglowkaKolumny()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                okno.gvLista.Rows.Add("1", "W1", "11111111", "Polna", "10", "Nowak", "Anna", "Gdańsk");
+                okno.gvLista.Rows.Add("2", "W2", "22222222", "Polna", "2", "Nowak", "Anna", "Gdańsk");
+                okno.gvLista.Rows.Add("3", "W3", "33333333", "Lipowa", "5", "Nowak", "Anna", "Gdańsk");
+                okno.gvLista.Rows.Add("4", "W4", "44444444", "Polna", "", "Nowak", "Anna", "Gdańsk");
+                int kolumny = okno.gvLista.Columns.Count;
+                Pomocnik.Wywolaj(okno, "gvLista_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(okno.colZarzadzanieNr, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new object[] { "3", "4", "2", "1" }, new object[] { okno.gvLista[0, 0].Value, okno.gvLista[0, 1].Value, okno.gvLista[0, 2].Value, okno.gvLista[0, 3].Value });
+                Assert.Equal(kolumny, okno.gvLista.Columns.Count);
+            }
+        }
+
+        [Fact]
+        public void WydrukListyJakWPodgladzieMaSwojeStrony()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                PrintDocument dokument = Pomocnik.Pole<PrintDocument>(okno, "printDocument1");
+                for (int n = 1; n <= 3; n++) Dodaj(okno, n.ToString(), "1111111" + n, "Polna");
+                Assert.Equal(1, StronyPodgladu(okno, dokument));
+                Assert.Equal(0, Pomocnik.Pole<int>(okno, "i"));
+                for (int n = 4; n <= 150; n++) Dodaj(okno, n.ToString(), "1111111" + n, "Polna");
+                Assert.True(StronyPodgladu(okno, dokument) > 1);
+                Assert.Equal(0, Pomocnik.Pole<int>(okno, "i"));
+            }
+        }
+
+        // Przebieg wydruku jak w oknie podglądu (btPrint_Click), bez okna wyboru drukarki.
+        static int StronyPodgladu(frmMain okno, PrintDocument dokument)
+        {
+            PreviewPrintController podglad = new PreviewPrintController();
+            Pomocnik.UstawPole(okno, "pierwszeWywolanieWydruku", true);
+            dokument.PrintController = podglad;
+            dokument.Print();
+            return podglad.GetPreviewPageInfo().Length;
         }
 
         [Fact]

@@ -72,7 +72,7 @@ def main():
     odebrane = b""
     nastepna = time.time() + 1
     while True:
-        czekaj = max(0.0, nastepna - time.time())
+        czekaj = min(1.0, max(0.0, nastepna - time.time()))
         gotowe, _, _ = select.select([master], [], [], czekaj)
         if gotowe:
             try:
