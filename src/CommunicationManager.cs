@@ -83,7 +83,7 @@ namespace PCComm
 
         bool wrocilo_ACK = false;
         byte[] programowany_modul = new byte[4];
-        public ArrayList komunikaty = new ArrayList();
+        public ArrayList komunikaty = ArrayList.Synchronized(new ArrayList());
         public bool blokadaProgramowania = true;
         public bool lagProgramowania = false;
         public bool monitorowanieCzasuProgramowania = false;
@@ -454,6 +454,13 @@ namespace PCComm
             }
             else
             {
+                int lp = listaBezposrednia.Count - 1;
+                while (lp > 8)
+                {
+                    listaBezposrednia.RemoveAt(0);
+                    lp = listaBezposrednia.Count - 1;
+                }
+
                 listaBezposrednia.Add(nr_seryjny + " | " + ByteToHexWithoutSpace(pojedynczy_pakiet).Substring(22, 2) + " | " + daneDeszyfrowane + " | " + DeszyfrowaneCzytelne + " | " + czasOdczytu + " | " + ByteToHexWithoutSpace(pojedynczy_pakiet));
 
             }

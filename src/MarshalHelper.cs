@@ -42,9 +42,9 @@ namespace PCComm
         public static string ByteArrayToString(byte[] field) {
             var result = encoding.GetString(field, 0, field.Length);
             var nullIndex = result.IndexOf('\0');
-            // Cuts the padding at the first zero character. A zero in the very first position
-            // leaves the text as it is.
-            return nullIndex > 0 ? result.Remove(nullIndex, result.Length - nullIndex) : result;
+            // Cuts the padding at the first zero character, so an all-zero field gives an empty
+            // string.
+            return nullIndex >= 0 ? result.Remove(nullIndex, result.Length - nullIndex) : result;
         }
 
         public static T FromStream<T>(Stream stream)
@@ -52,6 +52,10 @@ namespace PCComm
             Debug.Assert(stream != null);
             var buffer = new byte[Marshal.SizeOf(typeof(T))];
             var size = stream.Read(buffer, 0, buffer.Length);
+            // A stream may return fewer bytes than asked for; reading goes on until the record is
+            // full or the stream ends.
+            for (int n = size; n > 0 && size < buffer.Length; size += n)
+                n = stream.Read(buffer, size, buffer.Length - size);
 
             // Zero bytes read means end of stream and gives default(T), not an error.
             if (size == 0) {

@@ -383,7 +383,7 @@ namespace PCComm
 
                                         // The status block is read only when the buffer is long
                                         // enough for index 30 at the current shift.
-                                        if (zakodowane.Length >= 30+korektaAES128)
+                                        if (zakodowane.Length > 30+korektaAES128)
                                         {
                                             // Each flag in this byte marks an optional block: bit
                                             // 0 battery voltage (1 byte), bit 1 depletion date (3
@@ -1114,7 +1114,7 @@ namespace PCComm
                                                         v3[5] = Convert.ToDouble(zakodowane[106 + korektaAES128] * 0x10000 + zakodowane[105 + korektaAES128] * 0x100 + zakodowane[104 + korektaAES128]);
 
                                                         for (int j = 0; j < 6; j++)
-                                                            odczytyTab.Rows[k][odczytyTab.Columns[Translate("OdczytyImpuls1Historia1")].Ordinal + j] = (mlt1 * jednWater * v3[j]).ToString();
+                                                            odczytyTab.Rows[k][odczytyTab.Columns[Translate("OdczytyImpuls1Historia1")].Ordinal + j] = (mlt1 * v3[j]).ToString();
 
       
                                                         v4[0] = Convert.ToDouble(zakodowane[109 + korektaAES128] * 0x10000 + zakodowane[108 + korektaAES128] * 0x100 + zakodowane[107 + korektaAES128]);
@@ -1833,7 +1833,7 @@ namespace PCComm
                                             reszta = reszta.Substring(2, reszta.Length - 2);
                                         }
 
-                                        if (lowbat == 1 && (typDif == 4 && Convert.ToInt16(napB[0]) > 1))
+                                        if (lowbat == 1 && (typDif == 4 && Convert.ToInt16(napB.Substring(0, 1)) > 1))
                                             lowbat = 0;
                                         // The ignore option clears the battery alarm and also
                                         // hides the depletion date below.
@@ -1954,6 +1954,11 @@ namespace PCComm
                     }
                     catch (Exception e1)
                     {
+                        // A frame that cannot be decoded is dropped as well, so the batch still
+                        // empties and a new one is taken.
+                        listaOdczytowDoWrzucenia.RemoveAt(i);
+                        i--;
+                        wszystko--;
                         // The log file is created with a header line on first use, then each error
                         // is appended with the saved frame. The file is opened and closed on each
                         // write.

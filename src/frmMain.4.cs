@@ -223,82 +223,86 @@ namespace PCComm {
             bool checkState = this.chPauzaPrzypisan.Checked;
             this.chPauzaPrzypisan.Checked = true;
             this.chPauzaPrzypisan.Enabled = false;
-            SaveFileDialog dialog = new SaveFileDialog();
+            // The lock and the pause are released even when the save throws.
             try {
-                string str2 = "";
-                // The default file name is taken from the list file name without its ".15t"
-                // extension and its folder. Reversing the string lets IndexOf find the last
-                // backslash. For example, "C:\lists\Block 12.15t" gives "Block 12".
-                if (this.plikAktualnejListy.Length > 0) {
-                    str2 = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
-                    str2 = this.RevString(str2.Substring(0, str2.IndexOf("\\")));
-                } else if (this.PlikOdczytow.Length > 0) {
-                    // Without a list file, the name of the last readings file is used, cut at the
-                    // first '-' so that an earlier timestamp suffix is not repeated.
-                    if (this.PlikOdczytow.IndexOf("-") > -1) {
-                        str2 = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
-                    } else {
-                        str2 = this.PlikOdczytow;
-                    }
-                }
-                int num2 = 0;
-                for (num = 0; num < str2.Length; num++) {
-                    if ((str2[num] >= '0') && (str2[num] <= '9')) {
-                        num2++;
-                    }
-                }
-                // A name with fewer than 8 digits gets the current date and time appended, as
-                // "name - yyyy_MM_dd HH_mm.csv". A name with 8 or more digits is used unchanged.
-                if (num2 < 8) {
-                    dialog.FileName = string.Concat( new object[] { 
-                        (str2.Length > 0) ? (str2 + " - ") : " ",
-                        DateTime.Now.Year,
-                        "_",
-                        DateTime.Now.Month.ToString("D2"),
-                        "_",
-                        DateTime.Now.Day.ToString("D2"),
-                        " ",
-                        DateTime.Now.Hour.ToString("D2"),
-                        "_",
-                        DateTime.Now.Minute.ToString("D2"),
-                        ".csv"
-                     });
-                } else {
-                    dialog.FileName = str2;
-                }
-            } catch {
-            }
-            dialog.Filter = "GALVITOR csv|*.csv|Office XML|*.xml";
-            dialog.AddExtension = true;
-            dialog.RestoreDirectory = true;
-            dialog.Title = this.Translate("langGdzieZapisacOdczyty");
-            dialog.InitialDirectory = "C:/";
-            dialog.DefaultExt = ".csv";
-            if (dialog.ShowDialog() == DialogResult.OK) {
-                // With "selected only" checked, the grid's row selection is copied into
-                // colZaznaczony so that the CSV writer can read it.
-                if (this.chZaznaczone.Checked) {
-                    for (num = 0; num < this.gvOdczyty.RowCount; num++) {
-                        if (this.gvOdczyty.Rows[num].Selected) {
-                            this.gvOdczyty[this.colZaznaczony, num].Value = true;
+                SaveFileDialog dialog = new SaveFileDialog();
+                try {
+                    string str2 = "";
+                    // The default file name is taken from the list file name without its ".15t"
+                    // extension and its folder. Reversing the string lets IndexOf find the last
+                    // backslash. For example, "C:\lists\Block 12.15t" gives "Block 12".
+                    if (this.plikAktualnejListy.Length > 0) {
+                        str2 = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
+                        str2 = this.RevString(str2.Substring(0, str2.IndexOf("\\")));
+                    } else if (this.PlikOdczytow.Length > 0) {
+                        // Without a list file, the name of the last readings file is used, cut at the
+                        // first '-' so that an earlier timestamp suffix is not repeated.
+                        if (this.PlikOdczytow.IndexOf("-") > -1) {
+                            str2 = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
                         } else {
-                            this.gvOdczyty[this.colZaznaczony, num].Value = false;
+                            str2 = this.PlikOdczytow;
                         }
                     }
+                    int num2 = 0;
+                    for (num = 0; num < str2.Length; num++) {
+                        if ((str2[num] >= '0') && (str2[num] <= '9')) {
+                            num2++;
+                        }
+                    }
+                    // A name with fewer than 8 digits gets the current date and time appended, as
+                    // "name - yyyy_MM_dd HH_mm.csv". A name with 8 or more digits is used unchanged.
+                    if (num2 < 8) {
+                        dialog.FileName = string.Concat( new object[] { 
+                            (str2.Length > 0) ? (str2 + " - ") : " ",
+                            DateTime.Now.Year,
+                            "_",
+                            DateTime.Now.Month.ToString("D2"),
+                            "_",
+                            DateTime.Now.Day.ToString("D2"),
+                            " ",
+                            DateTime.Now.Hour.ToString("D2"),
+                            "_",
+                            DateTime.Now.Minute.ToString("D2"),
+                            ".csv"
+                         });
+                    } else {
+                        dialog.FileName = str2;
+                    }
+                } catch {
                 }
-                // FilterIndex is 1-based: 1 is CSV and 2 is XML, in the order of the Filter string
-                // above.
-                if (dialog.FilterIndex == 1) {
-                    this.ZapiszWlasnyFormatOdczytow(dialog.FileName);
-                } else if (dialog.FilterIndex == 2) {
-                    this.ZapiszOdczytyXML(dialog.FileName);
+                dialog.Filter = "GALVITOR csv|*.csv|Office XML|*.xml";
+                dialog.AddExtension = true;
+                dialog.RestoreDirectory = true;
+                dialog.Title = this.Translate("langGdzieZapisacOdczyty");
+                dialog.InitialDirectory = "C:/";
+                dialog.DefaultExt = ".csv";
+                if (dialog.ShowDialog() == DialogResult.OK) {
+                    // With "selected only" checked, the grid's row selection is copied into
+                    // colZaznaczony so that the CSV writer can read it.
+                    if (this.chZaznaczone.Checked) {
+                        for (num = 0; num < this.gvOdczyty.RowCount; num++) {
+                            if (this.gvOdczyty.Rows[num].Selected) {
+                                this.gvOdczyty[this.colZaznaczony, num].Value = true;
+                            } else {
+                                this.gvOdczyty[this.colZaznaczony, num].Value = false;
+                            }
+                        }
+                    }
+                    // FilterIndex is 1-based: 1 is CSV and 2 is XML, in the order of the Filter string
+                    // above.
+                    if (dialog.FilterIndex == 1) {
+                        this.ZapiszWlasnyFormatOdczytow(dialog.FileName);
+                    } else if (dialog.FilterIndex == 2) {
+                        this.ZapiszOdczytyXML(dialog.FileName);
+                    }
                 }
+                dialog.Dispose();
+                dialog = null;
+            } finally {
+                this.chPauzaPrzypisan.Enabled = true;
+                this.chPauzaPrzypisan.Checked = checkState;
+                this.blokadaWyjsciaTrwaZapisOdczytow = false;
             }
-            dialog.Dispose();
-            dialog = null;
-            this.chPauzaPrzypisan.Enabled = true;
-            this.chPauzaPrzypisan.Checked = checkState;
-            this.blokadaWyjsciaTrwaZapisOdczytow = false;
         }
 
         private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) {
@@ -353,7 +357,7 @@ namespace PCComm {
                         }
                         str = str + Environment.NewLine.ToString();
                     }
-                    str = str.Substring(0, str.Length - 1) + Environment.NewLine.ToString();
+                    str = str.Substring(0, str.Length - Environment.NewLine.Length) + Environment.NewLine.ToString();
                     TextWriter writer = new StreamWriter(dialog.FileName);
                     writer.Write(str);
                     writer.Close();
@@ -365,10 +369,14 @@ namespace PCComm {
         private void ZapiszBuforRAW(string SciezkaPliku) {
             StringBuilder stringBuilder = new StringBuilder("");
             bool flag = false;
-            // The loop repeats until one full pass over listaOdczytow completes without an
-            // exception.
-            while (!flag) {
+            int num = 0;
+            // The loop repeats, from an empty text, until one full pass over listaOdczytow
+            // completes without an exception, for at most 10 attempts. If every attempt fails,
+            // no file is written.
+            while (!flag && (num < 10)) {
                 try {
+                    num++;
+                    stringBuilder.Clear();
                     stringBuilder.Append("RAW " + Environment.NewLine.ToString());
                     for (int i = 0; i < this.comm.listaOdczytow.Count; i++) {
                         stringBuilder.Append(this.comm.listaOdczytow[i].ToString());
@@ -377,6 +385,9 @@ namespace PCComm {
                     flag = true;
                 } catch {
                 }
+            }
+            if (!flag) {
+                return;
             }
             TextWriter writer = new StreamWriter(SciezkaPliku);
             writer.Write(stringBuilder);
@@ -752,6 +763,7 @@ namespace PCComm {
             int num = 0;
             while (!flag && (num < 10)) {
                 try {
+                    list.Clear();
                     double num3;
                     double num2;
                     int num4;

@@ -570,15 +570,20 @@ namespace PCComm
 
             StringBuilder zrzut = new StringBuilder("");
             zrzut.Append("GALVITOR RAW " + System.DateTime.Now.ToString() + System.Environment.NewLine.ToString());
+            int dlugoscNaglowka = zrzut.Length;
             bool probowacDalej = false;
+            int proby = 0;
             // The loop repeats the whole attempt as long as the try block throws before
-            // probowacDalej is set. That covers the case where comm.listaOdczytow changes while it
-            // is being read. Each retry appends to the same StringBuilder, so lines from a failed
-            // pass stay in the dump ahead of the full pass.
-            while (!probowacDalej)
+            // probowacDalej is set, for at most 10 attempts. That covers the case where
+            // comm.listaOdczytow changes while it is being read. Each retry starts again after the
+            // header line, so lines from a failed pass do not stay in the dump. If every attempt
+            // fails, the file is not written.
+            while (!probowacDalej && proby < 10)
             {
                 try
                 {
+                    proby++;
+                    zrzut.Length = dlugoscNaglowka;
                     for (int i = 0; i < comm.listaOdczytow.Count; i++)
                     {
                         zrzut.Append(comm.listaOdczytow[i].ToString());

@@ -594,7 +594,7 @@ namespace PCComm
             {
            
                 MessageBox.Show(x.ToString(), Translate("langOperacjaNieudana"));
-         
+                return;
             }
 
             // The flag is raised around the rebuild of the reading list and lowered after, even
@@ -606,10 +606,9 @@ namespace PCComm
                 for (int i = 0; i < lista.Count; i++)
                 { 
                 byte[] txtRamka = comm.HexToByte(lista[i].ToString());
-                // Only the length past 3 is checked, yet indexes up to 8 and 13 and hex offsets up
-                // to 42 characters are read; shorter frames throw and the catch ends the whole
-                // loop.
-                if (txtRamka.Length > 3)
+                // Indexes up to 13 and hex offsets up to 42 characters are read, so a frame of
+                // fewer than 21 bytes is skipped rather than ending the whole loop.
+                if (txtRamka.Length > 20)
                 if (txtRamka[3] == 0x09)
                 if (txtRamka[2] == 0xb4)
                 if (txtRamka[1] == 0x44)

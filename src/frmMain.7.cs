@@ -896,7 +896,7 @@ namespace PCComm
                         formatWartosci = "{0}";
 
                         foo.Append("                <ss:Cell>\n");
-                        foo.Append(String.Format("                   <ss:Data ss:Type=\"" + typDanych + "\">" + formatWartosci + "</ss:Data>", wartosc) + "\n");
+                        foo.Append(String.Format("                   <ss:Data ss:Type=\"" + typDanych + "\">" + formatWartosci + "</ss:Data>", System.Security.SecurityElement.Escape(wartosc)) + "\n");
                         foo.Append("                </ss:Cell>\n");
                     }
 
@@ -1278,6 +1278,8 @@ namespace PCComm
             if (r < 2000) r = 2000;
             // A year above 2099 falls back to 2000, not to 2099.
             if (r > 2099) r = 2000;
+            // A day past the end of its month, such as 30 February, falls back to 1 as well.
+            if (d > DateTime.DaysInMonth(r, n)) d = 1;
 
 
             return new DateTime(r, n, d, h, m, s);
@@ -1312,6 +1314,8 @@ namespace PCComm
             // reported as 2000.
             if (r < 2000) r = 2000;
             if (r > 2200) r = 2200;
+            // A day past the end of its month, such as 31 April, falls back to 1.
+            if (h > DateTime.DaysInMonth(r, d)) h = 1;
 
             return new DateTime(r, d, h, m, s, 0);
         }

@@ -610,6 +610,8 @@ namespace PCComm
                 {
                     byte[] data = System.IO.File.ReadAllBytes(file);
                     string allData = windows.GetString(data);
+                    // Every line, the last one and LF-only ones too, ends with CRLF for the split below.
+                    allData = allData.Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
 
                     int licznik = 0;
                     while (allData.Length != 0)

@@ -81,5 +81,12 @@ namespace PCComm.Tests
                     return metoda.Invoke(obiekt, argumenty);
             throw new MissingMethodException(obiekt.GetType().Name, nazwa);
         }
+
+        // Metoda statyczna klasy programu (np. MarshalHelper); metoda generyczna dostaje typ t.
+        public static object WywolajStatyczna(string klasa, string nazwa, Type t, params object[] argumenty)
+        {
+            MethodInfo metoda = typeof(frmMain).Assembly.GetType("PCComm." + klasa).GetMethod(nazwa, Wszystkie);
+            return (t == null ? metoda : metoda.MakeGenericMethod(t)).Invoke(null, argumenty);
+        }
     }
 }

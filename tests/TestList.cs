@@ -150,10 +150,13 @@ namespace PCComm.Tests
                 Assert.Equal(new[] { "\"Radio No.\";\"Heat\"", "11111111;12.5", "22222222;", "33333333;7.5" },
                     File.ReadAllText(csv, System.Text.Encoding.Unicode).Split(new[] { Environment.NewLine }, StringSplitOptions.None));
                 Assert.Equal(csv, okno.PlikOdczytow);
+                okno.odczytyTab.Rows[1][2] = "2222 & <2>";
                 Pomocnik.Wywolaj(okno, "ZapiszOdczytyXML", xml);
                 string tekst = File.ReadAllText(xml);
                 Assert.Contains("<ss:Data ss:Type=\"String\">Heat</ss:Data>", tekst);
                 Assert.Contains(">12.5</ss:Data>", tekst);
+                new System.Xml.XmlDocument().LoadXml(tekst);
+                Assert.Contains(">2222 &amp; &lt;2&gt;</ss:Data>", tekst);
 
                 Pomocnik.Wywolaj(okno, "btObliczStatystyki_Click", null, EventArgs.Empty);
                 Assert.Equal("20", Pomocnik.Pole<TextBox>(okno, "tbSumaWskazan").Text);

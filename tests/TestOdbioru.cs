@@ -91,6 +91,44 @@ namespace PCComm.Tests
         }
 
         [Fact]
+        public void RamkaKtorejNieDaSieRozkodowacNieWstrzymujeKolejnych()
+        {
+            using (frmMain okno = OknoZLista("87654321"))
+            {
+                object comm = Pomocnik.Pole<object>(okno, "comm");
+                ArrayList bufor = Pomocnik.Pole<ArrayList>(comm, "listaOdczytow");
+                // Obcięty wpis (jak z uszkodzonego zrzutu bufora) przed ramkami tego licznika.
+                Odbierz(okno, RamkaTXH);
+                bufor.Insert(0, ((string)bufor[0]).Substring(0, 80));
+                Odbierz(okno, RamkaTXH.Replace("0C0621430000", "0C0699990000"));
+                Odbierz(okno, RamkaTXH.Replace("0C0621430000", "0C0655550000"));
+                Assert.Equal("5555", Wartosc(okno, 0, "langodczytyCieplo"));
+            }
+        }
+
+        [Fact]
+        public void AlarmBateriiTXHIDataOrazHistoriaImpulsowStarejRamkiH()
+        {
+            using (frmMain okno = OknoZLista("87654321", "55667788"))
+            {
+                // TXH typu 04: bit niskiej baterii i napięcie 1.9 V zostawiają alarm.
+                Odbierz(okno, "2944B4092143658704047A050400000C0621430000000150120000550620040000000001003010131226");
+                Assert.Equal("1.9", Wartosc(okno, 0, "langodczytyNapiecieBaterii"));
+                Assert.Equal("1", Wartosc(okno, 0, "langodczytyAlarmBaterii"));
+                Assert.Equal("1", Wartosc(okno, 0, "langodczytyAlarmy"));
+
+                // Hydrosplit M3 z datą 30 lutego i tabelą historii typu 3: ciepło kWh (×10),
+                // impulsy bez tego mnożnika.
+                Odbierz(okno, "5844B409887766550B0D7A030000000C0600700000046D1E2A5E320C14500000000003010000010000010000010000010000010000050000050000050000050000050000050000070000070000070000070000070000070000");
+                Assert.Equal("2026.02.01 10:30:00", Wartosc(okno, 1, "langodczytyDataCzas"));
+                Assert.Equal("10", Wartosc(okno, 1, "langodczytyCieploHistoria1"));
+                Assert.Equal("5", Wartosc(okno, 1, "OdczytyImpuls1Historia1"));
+                Assert.Equal("7", Wartosc(okno, 1, "OdczytyImpuls2Historia1"));
+                Assert.Equal(new DateTime(2024, 2, 1), okno.DataCzas13757(0, 0, 0, 0x1E, 0x32, 0));
+            }
+        }
+
+        [Fact]
         public void HasloTransmisjiDeszyfrujeRamkeIBlokujeZmianeBezObecnegoHasla()
         {
             using (frmMain okno = OknoZLista("87650001"))

@@ -133,6 +133,48 @@ namespace PCComm.Tests
             File.Delete(plik);
         }
 
+        // Wpis bufora, którego pierwsze czytanie rzuca, jak przy zmianie listy w trakcie zapisu.
+        class WpisRzucaRaz
+        {
+            bool bylo;
+            public override string ToString()
+            {
+                if (!bylo) { bylo = true; throw new InvalidOperationException(); }
+                return "22222222 | 0B";
+            }
+        }
+
+        [Fact]
+        public void ZapisBuforaPowtarzaPrzebiegBezPowtorzenIKonczySieGdyWpisCiagleRzuca()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "pccomm-bufor2.dmp");
+            string raw = Path.Combine(Path.GetTempPath(), "pccomm-bufor.raw");
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Pomocnik.UstawPole(okno, "plikBufora", plik);
+                object comm = Pomocnik.Pole<object>(okno, "comm");
+                ArrayList bufor = Pomocnik.Pole<ArrayList>(comm, "listaOdczytow");
+                bufor.Add("11111111 | 0A");
+                bufor.Add(new WpisRzucaRaz());
+                Pomocnik.Wywolaj(okno, "zrzutBufora");
+                string[] linie = File.ReadAllLines(plik);
+                Assert.Equal(new[] { "11111111 | 0A", "22222222 | 0B" }, new[] { linie[1], linie[2] });
+                Assert.Equal(3, linie.Length);
+                bufor[1] = new WpisRzucaRaz();
+                Pomocnik.Wywolaj(okno, "ZapiszBuforRAW", raw);
+                Assert.Equal(new[] { "RAW ", "11111111 | 0A", "22222222 | 0B" }, File.ReadAllLines(raw));
+
+                // Wpis, który rzuca za każdym razem: zapis się kończy, bez pliku RAW.
+                bufor.Add(null);
+                File.Delete(raw);
+                Assert.True(System.Threading.Tasks.Task.Run(() => Pomocnik.Wywolaj(okno, "ZapiszBuforRAW", raw)).Wait(10000));
+                Assert.False(File.Exists(raw));
+                Assert.True(System.Threading.Tasks.Task.Run(() => Pomocnik.Wywolaj(okno, "zrzutBufora")).Wait(10000));
+                Assert.False(Pomocnik.Pole<bool>(comm, "OdczytZapisBufora"));
+            }
+            File.Delete(plik);
+        }
+
         [Fact]
         public void AktywacjaNieWpuszczaZPustymIZlymKluczem()
         {
