@@ -262,7 +262,7 @@ namespace PCComm
             {
                 if (typ == 1)//uli i nr dom
                 {
-                    string ulica = m_parent.gvLista[m_parent.colZarzadzanieUlica, aktualnyElement].Value.ToString();
+                    string ulica = m_parent.gvLista[m_parent.colZarzadzanieUlica, aktualnyElement].Value != null ? m_parent.gvLista[m_parent.colZarzadzanieUlica, aktualnyElement].Value.ToString() : string.Empty;
                     mtbUlica.Text = ulica;
                     //wyszukaj miasto tylko gdy było juz podane
                     if (m_parent.gvLista[m_parent.colZarzadzanieMiasto, aktualnyElement].Value != null)
@@ -277,14 +277,14 @@ namespace PCComm
                 }
                 else if (typ == 2) //wszystkie dane
                 {
-                    mtbID.Text = m_parent.gvLista[m_parent.colZarzadzanieID, aktualnyElement].Value.ToString();
+                    mtbID.Text = m_parent.gvLista[m_parent.colZarzadzanieID, aktualnyElement].Value != null ? m_parent.gvLista[m_parent.colZarzadzanieID, aktualnyElement].Value.ToString() : string.Empty;
                     if (m_parent.kodPredefiniowany == "ABB-D-001")
                     {
                         mtbNrWodomierza.Text = m_parent.gvLista[m_parent.colZarzadzanieNrWodomierza, aktualnyElement].Value != null ? m_parent.gvLista[m_parent.colZarzadzanieNrWodomierza, aktualnyElement].Value.ToString() : string.Empty;
                     }
                     else
                     {
-                        string nr = m_parent.gvLista[m_parent.colZarzadzanieNrWodomierza, aktualnyElement].Value.ToString();
+                        string nr = m_parent.gvLista[m_parent.colZarzadzanieNrWodomierza, aktualnyElement].Value != null ? m_parent.gvLista[m_parent.colZarzadzanieNrWodomierza, aktualnyElement].Value.ToString() : string.Empty;
                         // Numbers of 2 or more characters and shorter ones are both put into the
                         // box unchanged. Only the shorter ones are guarded by a try.
                         if (nr.Length >= 2)
@@ -419,12 +419,12 @@ namespace PCComm
                         if (!mtbNrRadia.ReadOnly)
                         {
                             mtbNrRadia.ReadOnly = true;
-                            btEdRadio.Text = "odblokuj";
+                            btEdRadio.Text = m_parent.Translate("langOdblokuj");
                         }
                     }
                     if (!chNieWychodz.Checked) Close();
                 }
-                else if (tryb.Substring(0, 1) == "2") //do dodwania vs full                    
+                else if (tryb.Substring(0, 1) == "2" || tryb.Substring(0, 1) == "G") //do dodwania vs full                    
                 {
                     string nrWody = mtbNrWodomierza.Text;
                     if (nrWody.Length <= 2) nrWody = "";
@@ -442,7 +442,7 @@ namespace PCComm
                 // Saving to disk happens only when a current list file exists. This matches the
                 // checkbox being shown only in that case in Load.
                 if (m_parent.plikAktualnejListy.Length > 0 && chZapisujPoKazdejZmianie.Checked) m_parent.btZapisz_Click(sender, e);
-                if (tryb.Substring(0, 1) == "2") Close();//zamknij formularz
+                if (tryb.Substring(0, 1) == "2" || tryb.Substring(0, 1) == "G") Close();//zamknij formularz
             }
             // Rebuilt after every add or edit, so a number just entered counts as a duplicate for
             // the next entry.

@@ -22,7 +22,7 @@ namespace PCComm
         /// <summary>
         /// Row of the last match. -1 makes the next SzukajNastepny start again from row 0.
         /// </summary>
-        int wyszukany = 0;
+        int wyszukany = -1;
         frmMain m_parent;
 
         protected override void Dispose(bool disposing)

@@ -127,6 +127,7 @@ namespace PCComm
             {
                 comm.doczytajPlikKluczy(openFileDialog1.FileName);
             }
+            openFileDialog1.Dispose();
         }
 
         void cbUnitsOfMeasure_KeyPress(object sender, KeyPressEventArgs e)

@@ -288,10 +288,10 @@ namespace PCComm
                 double transPPM = trans * ppm;
                 int timeParam = 0;
                 // Transmissions per active day: with an interval of 60 and all hours, 3600 / 60 *
-                // 24 = 1440. When the To hour is not after the From hour, the result is zero or
-                // negative.
+                // 24 = 1440. When the To hour is not after the From hour, no hour is active and the
+                // result is zero.
                 if (chSelectedHours.Checked)
-                    timeParam = 60 * 60 / (int)nudInterwal.Value * (Convert.ToInt16(cbHourTo.Text) - Convert.ToInt16(cbHourFrom.Text));
+                    timeParam = 60 * 60 / (int)nudInterwal.Value * Math.Max(0, Convert.ToInt16(cbHourTo.Text) - Convert.ToInt16(cbHourFrom.Text));
                 else
                     timeParam = 60 * 60 / (int)nudInterwal.Value * 24;
                 // Each ticked weekday adds 52 occurrences per year, so all seven days give 364.
@@ -334,16 +334,18 @@ namespace PCComm
                 int Miesiace = 0;
                 double analizowanyPob = 0;
                 // Subtracts the yearly spend from the capacity until it reaches zero or below. Lat
-                // counts every pass, including the one that crosses zero. analizowanyPob keeps the
-                // charge left before that last pass. Example with interval 60, all days and hours,
-                // no extras: yearly spend is about 0.0284 + 0.1314 + 0.078 = 0.2378. After 10
-                // passes 2.6 leaves about 0.222, and the 11th pass crosses zero, so Lat = 11.
+                // counts the full years only, so the pass that crosses zero is taken back off.
+                // analizowanyPob keeps the charge left before that last pass. Example with interval
+                // 60, all days and hours, no extras: yearly spend is about 0.0284 + 0.1314 + 0.078
+                // = 0.2378. After 10 passes 2.6 leaves about 0.222, and the 11th pass crosses zero,
+                // so Lat = 10.
                 while (P > 0)
                 {
                     analizowanyPob = P;
                     P = P - wysylajWMemovePPM - spanie - wysylkaParam10;
                     Lat++;
                 }
+                Lat--;
                 // Spends the remaining charge in twelfths of the yearly spend. In the example,
                 // 0.222 / 0.0198 is about 11.2, so 12 passes.
                 while (analizowanyPob > 0)
@@ -352,7 +354,7 @@ namespace PCComm
                     Miesiace++;
                 }
                 // Twelve months are carried into one more year. In the example the result becomes
-                // Lat = 12, Miesiace = 0.
+                // Lat = 11, Miesiace = 0.
                 if (Miesiace == 12) { Miesiace = 0; Lat++; }
                 // Miesiace / 12 is integer division and is 0 here, so the bar shows whole years
                 // times 10, capped at 150.
@@ -392,10 +394,11 @@ namespace PCComm
             }
             else
             {
-                // Here timeParam counts active hours per day rather than transmissions.
+                // Here timeParam counts active hours per day rather than transmissions; none when
+                // the To hour is not after the From hour.
                 int timeParam = 24;
                 if (chSelectedHours.Checked)
-                    timeParam = Convert.ToInt16(cbHourTo.Text) - Convert.ToInt16(cbHourFrom.Text);
+                    timeParam = Math.Max(0, Convert.ToInt16(cbHourTo.Text) - Convert.ToInt16(cbHourFrom.Text));
                 else
                     timeParam = 24;
                 int dayParam = 0;
@@ -453,9 +456,9 @@ namespace PCComm
                 if (lata > 15)
                     lata = 15;
                 int latyInt = (int)Math.Truncate(lata);
-                // Months here are the fractional year times 10, truncated, so always 0 to 9. In
-                // the example, 13.82 gives 13 years and 8.
-                int miesiace = (int)((lata - latyInt) * 10 * 1);
+                // Months here are the fractional year times 12, truncated, so always 0 to 11. In
+                // the example, 13.82 gives 13 years and 9.
+                int miesiace = (int)((lata - latyInt) * 12);
                 int progres = (latyInt + miesiace / 12) * 10;
                 if (progres > 150) progres = 150;
                 pbPrognozaBaterii.Value = progres;

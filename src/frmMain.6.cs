@@ -92,6 +92,7 @@ namespace PCComm
                 Separator = rejestr.GetValue("importSeparator").ToString();
             }
             catch { }
+            if (rejestr != null) rejestr.Close();
 
             tbImportSeparator.Text = Separator;
             if (ciagRejestru.Length > 0)
@@ -513,7 +514,7 @@ namespace PCComm
 
 
 
-            y = TopMargin + gvLista.Rows[0].Height;
+            y = TopMargin;
             while (i < gvLista.Rows.Count)
             {
                 // The page-break limit is the margin height plus 100, measured from y that starts
@@ -544,6 +545,9 @@ namespace PCComm
                 i++;
             }
 
+            stringFormat.Dispose();
+            noweLinie.Dispose();
+            czcionka.Dispose();
         }
 
         private void btRozwin_Click(object sender, EventArgs e)
@@ -729,7 +733,7 @@ namespace PCComm
         private void naDol()
         {
             // Ctrl+Shift+Up swaps the current row with the one above, including the selection;
-            // every cell must be non-null since ToString is called directly.
+            // an empty cell is carried over as an empty text.
             if (gvLista.RowCount > 1)
                 if (gvLista.CurrentCell.RowIndex != 0)
                 {
@@ -737,9 +741,9 @@ namespace PCComm
                     string[] kom = new string[cols];
                     string[] kom2 = new string[cols];
                     for (int col = 0; col < gvLista.Columns.Count; col++)
-                        kom[col] = gvLista[col, gvLista.CurrentCell.RowIndex - 1].Value.ToString();
+                        kom[col] = Convert.ToString(gvLista[col, gvLista.CurrentCell.RowIndex - 1].Value);
                     for (int col = 0; col < gvLista.Columns.Count; col++)
-                        kom2[col] = gvLista[col, gvLista.CurrentCell.RowIndex].Value.ToString();
+                        kom2[col] = Convert.ToString(gvLista[col, gvLista.CurrentCell.RowIndex].Value);
                     for (int col = 0; col < gvLista.Columns.Count; col++)
                         gvLista[col, gvLista.CurrentCell.RowIndex].Value = kom[col];
                     for (int col = 0; col < gvLista.Columns.Count; col++)
@@ -760,9 +764,9 @@ namespace PCComm
                     string[] kom = new string[cols];
                     string[] kom2 = new string[cols];
                     for (int col = 0; col < gvLista.Columns.Count; col++)
-                        kom2[col] = gvLista[col, gvLista.CurrentCell.RowIndex + 1].Value.ToString();
+                        kom2[col] = Convert.ToString(gvLista[col, gvLista.CurrentCell.RowIndex + 1].Value);
                     for (int col = 0; col < gvLista.Columns.Count; col++)
-                        kom[col] = gvLista[col, gvLista.CurrentCell.RowIndex].Value.ToString();
+                        kom[col] = Convert.ToString(gvLista[col, gvLista.CurrentCell.RowIndex].Value);
                     for (int col = 0; col < gvLista.Columns.Count; col++)
                         gvLista[col, gvLista.CurrentCell.RowIndex].Value = kom2[col];
                     for (int col = 0; col < gvLista.Columns.Count; col++)

@@ -271,7 +271,9 @@ namespace PCComm
                         string[] items;
                         int p = allData.IndexOf("\r\n");
                         int len = allData.Length;
-                        string headerNames = allData.Substring(0, p);
+                        // The header is the first line, whatever ends it, or the whole file when it
+                        // has one line.
+                        string headerNames = allData.Split(new char[] { '\r', '\n' })[0];
 
                         if (allData.Length > 0)
                         {
@@ -329,6 +331,7 @@ namespace PCComm
                         if (p == -1)
                         {
                             p = allData.IndexOf("\r");
+                            if (p == -1) p = allData.IndexOf("\n");
                             if (p != -1) jestLNtylkoJednegoRodzaju = true;
                         }
 
@@ -521,7 +524,7 @@ namespace PCComm
 
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(kluczRejestru, true);
 
-            while (key.GetValue("confsettings" + ktora.ToString(), "0") != (object)"0")
+            while (key.GetValue("confsettings" + ktora.ToString(), "0").ToString() != "0")
             {
                 l++;
                 ktora++;
@@ -743,6 +746,7 @@ namespace PCComm
             {
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(kluczRejestru, true);
                 key.SetValue("bmtkey", "000000000000");
+                key.Close();
                 chHasloUstalone.Checked = false;
                 zerujHasloUzytkownika();
                 czyscPola();
@@ -850,6 +854,7 @@ namespace PCComm
                     string sHasloNowe = comm.ByteToHexWithoutSpace(haslo2hash(mtbHasloNowe.Text));
                     comm.hasloUzytkownika = haslo2hash(mtbHasloNowe.Text);
                     key.SetValue("bmtkey", sHasloNowe);
+                    key.Close();
 
                     if (jestHaslo()) chHasloUstalone.Checked = true;
                     schowajZmienianieHasla();

@@ -193,6 +193,8 @@ namespace PCComm
             string str2;
             ArrayList list = new ArrayList();
             ArrayList list2 = new ArrayList();
+            // Line on which each entry of list ends, for the report below.
+            ArrayList list3 = new ArrayList();
             int num2 = 0;
             bool flag = false;
             bool flag2 = false;
@@ -239,6 +241,7 @@ namespace PCComm
                                 // span several lines.
                                 str3 = str3.Remove(str3.IndexOf(";"), str3.Length - str3.IndexOf(";"));
                                 list.Add(str3);
+                                list3.Add(num2);
                                 str3 = "";
                             }
                         }
@@ -247,7 +250,7 @@ namespace PCComm
                     {
                         str3 = list[i].ToString();
                         // An entry without '=' makes the index -1 and the call throws, which ends
-                        // loading through the catch below.
+                        // loading, and the start as with a missing file, through the catch below.
                         string str4 = str3.Substring(0, str3.IndexOf("=")).Replace(" ", "");
                         str3 = str3.Remove(0, str3.IndexOf("="));
                         int num3 = 0;
@@ -263,7 +266,7 @@ namespace PCComm
                         // still loaded.
                         if (num3 != (this.liczbaJezykow * 2))
                         {
-                            list2.Add(str4 + " at line " + num2.ToString());
+                            list2.Add(str4 + " at line " + list3[i].ToString());
                         }
                         // An odd quote count rounds down here, so the unpaired quote's text is
                         // ignored.
@@ -283,6 +286,7 @@ namespace PCComm
                 catch (Exception exception)
                 {
                     MessageBox.Show(exception.ToString());
+                    this.brakPlikuTlumaczenia = true;
                 }
             }
             else

@@ -56,6 +56,67 @@ namespace PCComm.Tests
         }
 
         [Fact]
+        public void FormularzWodomierzaZPustymiKomorkamiIZPlikuTlaDodajeIEdytuje()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                // Wiersz z pliku listy bez ostatnich pól: ID, nr wodomierza i ulica puste.
+                okno.gvLista.Rows.Add(null, null, "11111111", null, "3");
+                okno.gvLista.CurrentCell = okno.gvLista[0, 0];
+                okno.daneDoPrzekazania.Add("1");
+                using (formDodajWodomierz formularz = new formDodajWodomierz(okno))
+                {
+                    Pomocnik.Wywolaj(formularz, "formDodajWodomierz_Load", null, EventArgs.Empty);
+                    Assert.Equal("", Pomocnik.Pole<MaskedTextBox>(formularz, "mtbUlica").Text);
+                }
+                okno.daneDoPrzekazania[0] = "3";
+                using (formDodajWodomierz formularz = new formDodajWodomierz(okno))
+                {
+                    Pomocnik.Wywolaj(formularz, "formDodajWodomierz_Load", null, EventArgs.Empty);
+                    Assert.Equal("11111111", Pomocnik.Pole<MaskedTextBox>(formularz, "mtbNrRadia").Text);
+                    Assert.Equal("3", Pomocnik.Pole<MaskedTextBox>(formularz, "mtbLokal").Text);
+                }
+                // Rekord "G" (zestaw ABB-D-001) z zakładki konfiguracji modułów trafia na listę.
+                okno.kodPredefiniowany = "ABB-D-001";
+                okno.daneDoPrzekazania[0] = "G|22222222|W2|7|M1|T1";
+                using (formDodajWodomierz formularz = new formDodajWodomierz(okno))
+                {
+                    Pomocnik.Wywolaj(formularz, "formDodajWodomierz_Load", null, EventArgs.Empty);
+                    Pomocnik.Wywolaj(formularz, "btAkcja_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(2, okno.gvLista.Rows.Count);
+                Assert.Equal("22222222", okno.gvLista[2, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void WyszukiwanieOdPoczatkuIPrzesuwanieWierszaZPustaKomorka()
+        {
+            using (frmMain okno = Pomocnik.NoweOkno())
+            {
+                Dodaj(okno, "1", "11111111", "Polna");
+                Dodaj(okno, "2", "22222222", "Lipowa");
+                Dodaj(okno, "3", "33333333", "Polna");
+                using (formWyszukiwanie szukaj = new formWyszukiwanie(okno, okno.gvLista))
+                {
+                    Pomocnik.Pole<TextBox>(szukaj, "tbTekst").Text = "polna";
+                    Pomocnik.Wywolaj(szukaj, "btNastepny_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, okno.gvLista.CurrentCell.RowIndex);
+                    Pomocnik.Wywolaj(szukaj, "btNastepny_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, okno.gvLista.CurrentCell.RowIndex);
+                }
+
+                // Ctrl+Shift+Down zamienia bieżący wiersz z następnym, także gdy ten ma puste komórki.
+                okno.gvLista.Rows.Add("4", null, "44444444");
+                okno.gvLista.CurrentCell = okno.gvLista[0, 2];
+                Pomocnik.Wywolaj(okno, "gvLista_KeyDown", null, new KeyEventArgs(Keys.Down | Keys.Shift | Keys.Control));
+                Assert.Equal(new object[] { "4", "", "44444444", "" }, new object[] { okno.gvLista[0, 2].Value, okno.gvLista[1, 2].Value, okno.gvLista[2, 2].Value, okno.gvLista[3, 2].Value });
+                Assert.Equal("3", okno.gvLista[0, 3].Value);
+                Assert.Equal(3, okno.gvLista.CurrentCell.RowIndex);
+            }
+        }
+
+        [Fact]
         public void PowtorzoneNumeryRadiaSaZaznaczone()
         {
             using (frmMain okno = Pomocnik.NoweOkno())
@@ -128,6 +189,13 @@ namespace PCComm.Tests
                 Assert.Equal(2, okno.gvLista.Rows.Count);
                 Assert.Equal(new object[] { "7", "", "11112222", "Polna", "3", "Nowak", "", "" },
                     new object[] { okno.gvLista[0, 0].Value, okno.gvLista[1, 0].Value, okno.gvLista[2, 0].Value, okno.gvLista[3, 0].Value, okno.gvLista[4, 0].Value, okno.gvLista[5, 0].Value, okno.gvLista[6, 0].Value, okno.gvLista[7, 0].Value });
+
+                // Plik z samymi LF też daje wiersze podglądu.
+                File.WriteAllText(plik, "Lp;Radio;Ulica;Lokal;Nazwisko;Imie\n9;55556666;Polna;5;Lis;Ewa\n", System.Text.Encoding.Unicode);
+                Pomocnik.Wywolaj(okno, "btImportPodglad_Click", null, EventArgs.Empty);
+                DataGridView podglad = Pomocnik.Pole<DataGridView>(okno, "gvPodglad");
+                Assert.Equal(1, podglad.Rows.Count);
+                Assert.Equal("55556666", podglad[2, 0].Value);
             }
             File.Delete(plik);
         }
