@@ -368,8 +368,8 @@ namespace PCComm
                             string[] czesci;
                             // puszczenie indeksu po lini
                             int j = 0;
-                            // Splits manually on CRLF only; a file with bare LF line ends is read
-                            // as one line.
+                            // Splits manually on CRLF; bare LF line ends are turned into CRLF first.
+                            tekst = tekst.Replace("\r\n", "\n").Replace("\n", "\r\n");
                             while (tekst.Length != 0)
                             {
                                 int x = tekst.IndexOf("\r\n");
@@ -391,10 +391,10 @@ namespace PCComm
                                         // apart.
                                         string logicL = Linia.Replace("\"", "");
                                         czesci = logicL.Split(istring.ToCharArray());
-                                        // Each data line needs at least nine fields; fewer throws,
-                                        // which the catch reports and which stops the rest of the
-                                        // file.
-                                        gvLista.Rows.Add(czesci[0], czesci[1], czesci[2], czesci[3], czesci[4], czesci[5], czesci[6], czesci[7], czesci[8]);
+                                        // Each data line needs at least eight fields, one for each
+                                        // list column; fewer throws, which the catch reports and
+                                        // which stops the rest of the file.
+                                        gvLista.Rows.Add(czesci[0], czesci[1], czesci[2], czesci[3], czesci[4], czesci[5], czesci[6], czesci[7]);
                                     }
                                 }
                             }
