@@ -223,59 +223,59 @@ namespace PCComm {
             bool checkState = this.chPauzaPrzypisan.Checked;
             this.chPauzaPrzypisan.Checked = true;
             this.chPauzaPrzypisan.Enabled = false;
+            SaveFileDialog dialog = new SaveFileDialog();
+            try {
+                string str2 = "";
+                // The default file name is taken from the list file name without its ".15t"
+                // extension and its folder. Reversing the string lets IndexOf find the last
+                // backslash. For example, "C:\lists\Block 12.15t" gives "Block 12".
+                if (this.plikAktualnejListy.Length > 0) {
+                    str2 = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
+                    str2 = this.RevString(str2.Substring(0, str2.IndexOf("\\")));
+                } else if (this.PlikOdczytow.Length > 0) {
+                    // Without a list file, the name of the last readings file is used, cut at the
+                    // first '-' so that an earlier timestamp suffix is not repeated.
+                    if (this.PlikOdczytow.IndexOf("-") > -1) {
+                        str2 = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
+                    } else {
+                        str2 = this.PlikOdczytow;
+                    }
+                }
+                int num2 = 0;
+                for (num = 0; num < str2.Length; num++) {
+                    if ((str2[num] >= '0') && (str2[num] <= '9')) {
+                        num2++;
+                    }
+                }
+                // A name with fewer than 8 digits gets the current date and time appended, as
+                // "name - yyyy_MM_dd HH_mm.csv". A name with 8 or more digits is used unchanged.
+                if (num2 < 8) {
+                    dialog.FileName = string.Concat( new object[] { 
+                        (str2.Length > 0) ? (str2 + " - ") : " ",
+                        DateTime.Now.Year,
+                        "_",
+                        DateTime.Now.Month.ToString("D2"),
+                        "_",
+                        DateTime.Now.Day.ToString("D2"),
+                        " ",
+                        DateTime.Now.Hour.ToString("D2"),
+                        "_",
+                        DateTime.Now.Minute.ToString("D2"),
+                        ".csv"
+                     });
+                } else {
+                    dialog.FileName = str2;
+                }
+            } catch {
+            }
+            dialog.Filter = "GALVITOR csv|*.csv|Office XML|*.xml";
+            dialog.AddExtension = true;
+            dialog.RestoreDirectory = true;
+            dialog.Title = this.Translate("langGdzieZapisacOdczyty");
+            dialog.InitialDirectory = "C:/";
+            dialog.DefaultExt = ".csv";
             // The lock and the pause are released even when the save throws.
             try {
-                SaveFileDialog dialog = new SaveFileDialog();
-                try {
-                    string str2 = "";
-                    // The default file name is taken from the list file name without its ".15t"
-                    // extension and its folder. Reversing the string lets IndexOf find the last
-                    // backslash. For example, "C:\lists\Block 12.15t" gives "Block 12".
-                    if (this.plikAktualnejListy.Length > 0) {
-                        str2 = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
-                        str2 = this.RevString(str2.Substring(0, str2.IndexOf("\\")));
-                    } else if (this.PlikOdczytow.Length > 0) {
-                        // Without a list file, the name of the last readings file is used, cut at the
-                        // first '-' so that an earlier timestamp suffix is not repeated.
-                        if (this.PlikOdczytow.IndexOf("-") > -1) {
-                            str2 = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
-                        } else {
-                            str2 = this.PlikOdczytow;
-                        }
-                    }
-                    int num2 = 0;
-                    for (num = 0; num < str2.Length; num++) {
-                        if ((str2[num] >= '0') && (str2[num] <= '9')) {
-                            num2++;
-                        }
-                    }
-                    // A name with fewer than 8 digits gets the current date and time appended, as
-                    // "name - yyyy_MM_dd HH_mm.csv". A name with 8 or more digits is used unchanged.
-                    if (num2 < 8) {
-                        dialog.FileName = string.Concat( new object[] { 
-                            (str2.Length > 0) ? (str2 + " - ") : " ",
-                            DateTime.Now.Year,
-                            "_",
-                            DateTime.Now.Month.ToString("D2"),
-                            "_",
-                            DateTime.Now.Day.ToString("D2"),
-                            " ",
-                            DateTime.Now.Hour.ToString("D2"),
-                            "_",
-                            DateTime.Now.Minute.ToString("D2"),
-                            ".csv"
-                         });
-                    } else {
-                        dialog.FileName = str2;
-                    }
-                } catch {
-                }
-                dialog.Filter = "GALVITOR csv|*.csv|Office XML|*.xml";
-                dialog.AddExtension = true;
-                dialog.RestoreDirectory = true;
-                dialog.Title = this.Translate("langGdzieZapisacOdczyty");
-                dialog.InitialDirectory = "C:/";
-                dialog.DefaultExt = ".csv";
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     // With "selected only" checked, the grid's row selection is copied into
                     // colZaznaczony so that the CSV writer can read it.
@@ -296,9 +296,9 @@ namespace PCComm {
                         this.ZapiszOdczytyXML(dialog.FileName);
                     }
                 }
+            } finally {
                 dialog.Dispose();
                 dialog = null;
-            } finally {
                 this.chPauzaPrzypisan.Enabled = true;
                 this.chPauzaPrzypisan.Checked = checkState;
                 this.blokadaWyjsciaTrwaZapisOdczytow = false;
