@@ -206,7 +206,7 @@ namespace PCComm
             
             byte[] comBuffer = new byte[msg.Length / 2];
             for (int i = 0; i < msg.Length; i += 2)
-                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 0x10);
+                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
             return comBuffer;
         }
 
@@ -233,7 +233,7 @@ namespace PCComm
         {
             StringBuilder builder = new StringBuilder(comByte.Length * 3);
             foreach (byte data in comByte)
-                builder.Append(Convert.ToString(data, 0x10).PadLeft(2, '0').PadRight(3, ' '));
+                builder.Append(Convert.ToString(data, 16).PadLeft(2, '0').PadRight(3, ' '));
             return builder.ToString().ToUpper();
         }
 
@@ -242,7 +242,7 @@ namespace PCComm
         {
             StringBuilder builder = new StringBuilder(comByte.Length * 3);
             foreach (byte data in comByte)
-                builder.Append(Convert.ToString(data, 0x10).PadLeft(2, '0').PadRight(2, ' '));
+                builder.Append(Convert.ToString(data, 16).PadLeft(2, '0').PadRight(2, ' '));
             return builder.ToString().ToUpper();
         }
 

@@ -168,7 +168,7 @@ namespace PCComm
 								//Jeżeli na początku jest znak #
 								if (lista[0].Length > 0 && lista[0].Substring(0, 1) == "#")
 								{
-									skasowaneRekordy += line + Environment.NewLine.ToString();
+									skasowaneRekordy += line + Environment.NewLine;
 								}
 								else
 								{
@@ -273,7 +273,7 @@ namespace PCComm
 				return null;
 			}
 
-			return (((double)((double)(historia[0] + (historia[1] * 256) + (historia[2] * 65536)) / (double)(100.0))).ToString());
+			return ((historia[0] + (historia[1] * 256) + (historia[2] * 65536)) / 100.0).ToString();
 		}
 
 		private string dodajZero(string wartosc)

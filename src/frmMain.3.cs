@@ -918,22 +918,22 @@ namespace PCComm
                                         // 0xFB keeps the longer form and multiplies by 100.
                                         if ((zakodowane[36 + korektaAES128] == 0x0C) && ((zakodowane[37 + korektaAES128] == 0x06) || (zakodowane[37 + korektaAES128] == 0x07) || (zakodowane[37 + korektaAES128] == 0x0E) || (zakodowane[37 + korektaAES128] == 0x0F) || (zakodowane[37 + korektaAES128] == 0xFB))) // VIF=FD => FB, ale z uluchem, ze jest fake 0xFD w tym miejscu, tak, by doliczyc ewentualnie drugi bajt (0x100 tyle to jeszcze mialo - fatalnie)
                                         {
-                                            double str = 1;
+                                            double mnoznik = 1;
 
                                             if ((zakodowane[37 + korektaAES128] == 0x06) || (zakodowane[37 + korektaAES128] == 0x0E))
                                                 korektaAES128--;
                                             else
                                                 if ((zakodowane[37 + korektaAES128] == 0x07) || (zakodowane[37 + korektaAES128] == 0x0F))
                                                 {
-                                                    str = 10;
+                                                    mnoznik = 10;
                                                     korektaAES128--;
                                                 }
                                                 else
                                                     if (zakodowane[37 + korektaAES128] == 0xFB)
-                                                        str = 100;
+                                                        mnoznik = 100;
 
                                             double chlodzenie12 = Convert.ToDouble(comm.ByteToHexWithoutSpace(new byte[] { zakodowane[42 + korektaAES128], zakodowane[41 + korektaAES128], zakodowane[40 + korektaAES128], zakodowane[39 + korektaAES128] }));
-                                            chlodzenie12 *= str;
+                                            chlodzenie12 *= mnoznik;
 
                                             double chlodzeniev = Convert.ToDouble(comm.ByteToHexWithoutSpace(new byte[] { zakodowane[48 + korektaAES128], zakodowane[47 + korektaAES128], zakodowane[46 + korektaAES128], zakodowane[45 + korektaAES128] }));
 

@@ -110,20 +110,19 @@ namespace PCComm {
         /// For example, "ab" at width 5 becomes "ab   " or "   ab".
         /// </summary>
         private string rownajString(string wyraz, bool lewaStrona, byte szerokoscDocelowa) {
-            string text = "";
-            int length = wyraz.Length;
-            if (length > szerokoscDocelowa) {
-                text = wyraz.Substring(0, (int) szerokoscDocelowa);
-            } else if (length < szerokoscDocelowa) {
+            string wynik = "";
+            if (wyraz.Length > szerokoscDocelowa) {
+                wynik = wyraz.Substring(0, szerokoscDocelowa);
+            } else if (wyraz.Length < szerokoscDocelowa) {
                 if (!lewaStrona) {
-                    text = wyraz.PadLeft((int) szerokoscDocelowa, ' ');
+                    wynik = wyraz.PadLeft(szerokoscDocelowa, ' ');
                 } else {
-                    text = wyraz.PadRight((int) szerokoscDocelowa, ' ');
+                    wynik = wyraz.PadRight(szerokoscDocelowa, ' ');
                 }
             } else {
-                text = wyraz;
+                wynik = wyraz;
             }
-            return text;
+            return wynik;
         }
 
         /// <summary>
@@ -132,61 +131,55 @@ namespace PCComm {
         /// odczytyTab.
         /// </summary>
         private void ZapiszWlasnyFormatOdczytow(string sciezkaPliku) {
-            string text = this.tbSeparator.Text;
-            ArrayList arrayList = new ArrayList();
+            string separator = this.tbSeparator.Text;
+            ArrayList zaznaczone = new ArrayList();
             int i = 0;
             // Collects the indexes of the rows flagged in colZaznaczony. When chZaznaczone is
             // checked, only those rows are exported.
             while (i < this.odczytyTab.Rows.Count) {
                 if ((bool) this.odczytyTab.Rows[i][this.colZaznaczony]) {
-                    arrayList.Add(i);
+                    zaznaczone.Add(i);
                 }
                 i++;
             }
-            int count = arrayList.Count;
-            int[] array = new int[count];
-            for (int j = 0; j < count; j++) {
-                array[j] = (int) arrayList[j];
+            int[] zaznaczoneWiersze = new int[zaznaczone.Count];
+            for (int j = 0; j < zaznaczone.Count; j++) {
+                zaznaczoneWiersze[j] = (int) zaznaczone[j];
             }
             StringBuilder stringBuilder = new StringBuilder("");
             for (i = 0; i < this.lbExportSelected.Items.Count; i++) {
                 // Column names in the header are wrapped in double quotes; the data cells below
                 // are written without quotes.
-                stringBuilder.Append(string.Concat( new object[] { 
-                    '"',
-                    this.odczytyTab.Columns[(int) Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))].ColumnName,
-                    '"',
-                    text
-                 }));
+                stringBuilder.Append('"' + this.odczytyTab.Columns[Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))].ColumnName + '"' + separator);
             }
             // Drops the separator that trails the last column. Only one character is removed, so
             // this matches a single-character separator.
             stringBuilder.Remove(stringBuilder.Length - 1, 1);
-            stringBuilder.Append(Environment.NewLine.ToString());
-            int num3 = 0;
+            stringBuilder.Append(Environment.NewLine);
+            int numerWiersza = 0;
             foreach (DataRow row in this.odczytyTab.Rows) {
-                // num3 counts every row, filtered or not, so it stays aligned with the indexes
-                // collected above.
-                if (!this.chZaznaczone.Checked || this.jestWZbiorze(array, num3++)) {
+                // numerWiersza counts every row, filtered or not, so it stays aligned with the
+                // indexes collected above.
+                if (!this.chZaznaczone.Checked || this.jestWZbiorze(zaznaczoneWiersze, numerWiersza++)) {
                     for (i = 0; i < this.lbExportSelected.Items.Count; i++) {
-                        if (row[(int) Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))] != null) {
-                            stringBuilder.Append(row[(int) Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))].ToString());
+                        if (row[Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))] != null) {
+                            stringBuilder.Append(row[Convert.ToByte(this.lbExportSelected.Items[i].ToString().Substring(0, 2))].ToString());
                         }
-                        stringBuilder.Append(text);
+                        stringBuilder.Append(separator);
                     }
                     stringBuilder.Remove(stringBuilder.Length - 1, 1);
-                    stringBuilder.Append(Environment.NewLine.ToString());
+                    stringBuilder.Append(Environment.NewLine);
                 }
             }
             stringBuilder.Remove(stringBuilder.Length - 1, 1);
             StreamWriter writer = null;
             if (this.comm.wybranyJezyk == 6) {
-                writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(0x4e3));
+                writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(1251));
             } else if (this.comm.wybranyJezyk == 0) {
                 if (this.rbDOS.Checked) {
-                    writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(0x354));
+                    writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(852));
                 } else if (this.rbWin.Checked) {
-                    writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(0x4e2));
+                    writer = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(1250));
                 } else {
                     writer = new StreamWriter(sciezkaPliku, false, Encoding.Unicode);
                 }
@@ -210,10 +203,10 @@ namespace PCComm {
         /// selected list, so the export is never empty of columns.
         /// </summary>
         private void ZapiszOdczyty() {
-            int num;
+            int i;
             if (this.lbExportSelected.Items.Count == 0) {
-                for (num = 0; num < this.lbExportAll.Items.Count; num++) {
-                    this.lbExportSelected.Items.Add(this.lbExportAll.Items[num]);
+                for (i = 0; i < this.lbExportAll.Items.Count; i++) {
+                    this.lbExportSelected.Items.Add(this.lbExportAll.Items[i]);
                 }
                 this.lbExportAll.Items.Clear();
             }
@@ -225,46 +218,35 @@ namespace PCComm {
             this.chPauzaPrzypisan.Enabled = false;
             SaveFileDialog dialog = new SaveFileDialog();
             try {
-                string str2 = "";
+                string nazwa = "";
                 // The default file name is taken from the list file name without its ".15t"
                 // extension and its folder. Reversing the string lets IndexOf find the last
                 // backslash. For example, "C:\lists\Block 12.15t" gives "Block 12".
                 if (this.plikAktualnejListy.Length > 0) {
-                    str2 = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
-                    str2 = this.RevString(str2.Substring(0, str2.IndexOf("\\")));
+                    nazwa = this.RevString(this.plikAktualnejListy.Replace(".15t", ""));
+                    nazwa = this.RevString(nazwa.Substring(0, nazwa.IndexOf("\\")));
                 } else if (this.PlikOdczytow.Length > 0) {
                     // Without a list file, the name of the last readings file is used, cut at the
                     // first '-' so that an earlier timestamp suffix is not repeated.
                     if (this.PlikOdczytow.IndexOf("-") > -1) {
-                        str2 = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
+                        nazwa = this.PlikOdczytow.Substring(0, this.PlikOdczytow.IndexOf("-"));
                     } else {
-                        str2 = this.PlikOdczytow;
+                        nazwa = this.PlikOdczytow;
                     }
                 }
-                int num2 = 0;
-                for (num = 0; num < str2.Length; num++) {
-                    if ((str2[num] >= '0') && (str2[num] <= '9')) {
-                        num2++;
+                int liczbaCyfr = 0;
+                for (i = 0; i < nazwa.Length; i++) {
+                    if ((nazwa[i] >= '0') && (nazwa[i] <= '9')) {
+                        liczbaCyfr++;
                     }
                 }
                 // A name with fewer than 8 digits gets the current date and time appended, as
                 // "name - yyyy_MM_dd HH_mm.csv". A name with 8 or more digits is used unchanged.
-                if (num2 < 8) {
-                    dialog.FileName = string.Concat( new object[] { 
-                        (str2.Length > 0) ? (str2 + " - ") : " ",
-                        DateTime.Now.Year,
-                        "_",
-                        DateTime.Now.Month.ToString("D2"),
-                        "_",
-                        DateTime.Now.Day.ToString("D2"),
-                        " ",
-                        DateTime.Now.Hour.ToString("D2"),
-                        "_",
-                        DateTime.Now.Minute.ToString("D2"),
-                        ".csv"
-                     });
+                if (liczbaCyfr < 8) {
+                    dialog.FileName = ((nazwa.Length > 0) ? (nazwa + " - ") : " ") + DateTime.Now.Year + "_" + DateTime.Now.Month.ToString("D2") + "_" + DateTime.Now.Day.ToString("D2")
+                        + " " + DateTime.Now.Hour.ToString("D2") + "_" + DateTime.Now.Minute.ToString("D2") + ".csv";
                 } else {
-                    dialog.FileName = str2;
+                    dialog.FileName = nazwa;
                 }
             } catch {
             }
@@ -280,11 +262,11 @@ namespace PCComm {
                     // With "selected only" checked, the grid's row selection is copied into
                     // colZaznaczony so that the CSV writer can read it.
                     if (this.chZaznaczone.Checked) {
-                        for (num = 0; num < this.gvOdczyty.RowCount; num++) {
-                            if (this.gvOdczyty.Rows[num].Selected) {
-                                this.gvOdczyty[this.colZaznaczony, num].Value = true;
+                        for (i = 0; i < this.gvOdczyty.RowCount; i++) {
+                            if (this.gvOdczyty.Rows[i].Selected) {
+                                this.gvOdczyty[this.colZaznaczony, i].Value = true;
                             } else {
-                                this.gvOdczyty[this.colZaznaczony, num].Value = false;
+                                this.gvOdczyty[this.colZaznaczony, i].Value = false;
                             }
                         }
                     }
@@ -339,7 +321,7 @@ namespace PCComm {
                     }
                     // The header uses three spaces between column titles, while the data rows use
                     // ';'. The trailing three spaces are cut off.
-                    str = str.Substring(0, str.Length - 3) + Environment.NewLine.ToString();
+                    str = str.Substring(0, str.Length - 3) + Environment.NewLine;
                     foreach (DataGridViewRow row in this.gvSpozaListy.Rows) {
                         foreach (DataGridViewCell cell in row.Cells) {
                             if (cell.Value != null) {
@@ -355,9 +337,9 @@ namespace PCComm {
                                 str = str + ";";
                             }
                         }
-                        str = str + Environment.NewLine.ToString();
+                        str = str + Environment.NewLine;
                     }
-                    str = str.Substring(0, str.Length - Environment.NewLine.Length) + Environment.NewLine.ToString();
+                    str = str.Substring(0, str.Length - Environment.NewLine.Length) + Environment.NewLine;
                     TextWriter writer = new StreamWriter(dialog.FileName);
                     writer.Write(str);
                     writer.Close();
@@ -368,25 +350,25 @@ namespace PCComm {
         }
         private void ZapiszBuforRAW(string SciezkaPliku) {
             StringBuilder stringBuilder = new StringBuilder("");
-            bool flag = false;
-            int num = 0;
+            bool gotowe = false;
+            int proba = 0;
             // The loop repeats, from an empty text, until one full pass over listaOdczytow
             // completes without an exception, for at most 10 attempts. If every attempt fails,
             // no file is written.
-            while (!flag && (num < 10)) {
+            while (!gotowe && (proba < 10)) {
                 try {
-                    num++;
+                    proba++;
                     stringBuilder.Clear();
-                    stringBuilder.Append("RAW " + Environment.NewLine.ToString());
+                    stringBuilder.Append("RAW " + Environment.NewLine);
                     for (int i = 0; i < this.comm.listaOdczytow.Count; i++) {
                         stringBuilder.Append(this.comm.listaOdczytow[i].ToString());
-                        stringBuilder.Append(Environment.NewLine.ToString());
+                        stringBuilder.Append(Environment.NewLine);
                     }
-                    flag = true;
+                    gotowe = true;
                 } catch {
                 }
             }
-            if (!flag) {
+            if (!gotowe) {
                 return;
             }
             TextWriter writer = new StreamWriter(SciezkaPliku);
@@ -421,7 +403,7 @@ namespace PCComm {
                 this.panelMoc.Visible = true;
             }
             if (this.tbOdblokowanieDev.Text.CompareTo("czas") == 0) {
-                this.nudInterwal.Minimum = decimal.One;
+                this.nudInterwal.Minimum = 1;
                 this.labWersjaProgramu.Text = this.labWersjaProgramu.Text + ".";
             }
             if (this.tbOdblokowanieDev.Text.CompareTo("77885234") == 0) {
@@ -466,13 +448,13 @@ namespace PCComm {
         /// A linear scan that does not stop early. An empty array always gives false.
         /// </summary>
         private bool jestWZbiorze(int[] lista, int rekord) {
-            bool flag = false;
+            bool jest = false;
             for (int i = 0; i < lista.Length; i++) {
                 if (lista[i] == rekord) {
-                    flag = true;
+                    jest = true;
                 }
             }
-            return flag;
+            return jest;
         }
         private void btUsunWodomierz_Click(object sender, EventArgs e) {
             if (this.gvLista.Rows.Count > 0) {
@@ -485,13 +467,12 @@ namespace PCComm {
                     }
                 } else if (this.plikAktualnejListy.Length > 0) {
                     if (this.chNiePytaj.Checked || (MessageBox.Show(this.Translate("langCzyNapewnoUsunac"), this.Translate("langUwaga"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)) {
-                        int count = this.gvLista.SelectedRows.Count;
-                        int[] numArray = new int[count];
+                        int[] usuwane = new int[this.gvLista.SelectedRows.Count];
                         // Starts above any row index so the loop finds the lowest selected index.
                         // That row receives focus after the reload.
-                        int index = 0x3b9ac9ff;
-                        for (int i = 0; i < count; i++) {
-                            numArray[i] = this.gvLista.SelectedRows[i].Index;
+                        int index = 999999999;
+                        for (int i = 0; i < usuwane.Length; i++) {
+                            usuwane[i] = this.gvLista.SelectedRows[i].Index;
                             if (this.gvLista.SelectedRows[i].Index < index) {
                                 index = this.gvLista.SelectedRows[i].Index;
                             }
@@ -501,21 +482,21 @@ namespace PCComm {
                             // The first line holds the list name, optionally followed by '|' and
                             // the password as hex. The second line holds the column headers. The
                             // reader below skips both.
-                            builder.Append(string.Concat( new object[] { this.edNazwaListy.Text, '|', this.comm.ByteToHexWithoutSpace(this.comm.hasloDoUzywania()), Environment.NewLine.ToString() }));
+                            builder.Append(this.edNazwaListy.Text + '|' + this.comm.ByteToHexWithoutSpace(this.comm.hasloDoUzywania()) + Environment.NewLine);
                         } else {
-                            builder.Append(this.edNazwaListy.Text + Environment.NewLine.ToString());
+                            builder.Append(this.edNazwaListy.Text + Environment.NewLine);
                         }
                         foreach (DataGridViewColumn column in this.gvLista.Columns) {
                             builder.Append(column.HeaderText + "   ");
                         }
                         builder.Remove(builder.Length - 3, 3);
-                        builder.Append(Environment.NewLine.ToString());
+                        builder.Append(Environment.NewLine);
                         foreach (DataGridViewRow row in this.gvLista.Rows) {
                             foreach (DataGridViewCell cell in row.Cells) {
                                 // A deleted row is not dropped. It is written with '#' in front of
                                 // its first field, and the reload moves it into skasowaneRekordy
                                 // instead of the grid.
-                                if (this.jestWZbiorze(numArray, cell.RowIndex) && (cell.ColumnIndex == 0)) {
+                                if (this.jestWZbiorze(usuwane, cell.RowIndex) && (cell.ColumnIndex == 0)) {
                                     builder.Append("#");
                                 }
                                 if (cell.Value != null) {
@@ -529,36 +510,35 @@ namespace PCComm {
                                     builder.Append(";");
                                 }
                             }
-                            builder.Append(Environment.NewLine.ToString());
+                            builder.Append(Environment.NewLine);
                         }
                         // Records deleted earlier are appended after the live rows, so they
                         // survive each rewrite and can still be recovered.
-                        builder.Append(this.skasowaneRekordy + Environment.NewLine.ToString());
+                        builder.Append(this.skasowaneRekordy + Environment.NewLine);
                         TextWriter writer = new StreamWriter(this.plikAktualnejListy);
                         writer.Write(builder);
                         writer.Close();
                         this.bylaZmiana = false;
                         this.skasowaneRekordy = "";
                         this.gvLista.Rows.Clear();
-                        string path = this.plikAktualnejListy;
                         try {
-                            string[] strArray;
-                            string str2;
-                            using (StreamReader reader = new StreamReader(path)) {
-                                string str = reader.ReadLine();
+                            string[] pola;
+                            string linia;
+                            using (StreamReader reader = new StreamReader(this.plikAktualnejListy)) {
                                 reader.ReadLine();
-                                while ((str2 = reader.ReadLine()) != null) {
-                                    if (str2 == "") {
+                                reader.ReadLine();
+                                while ((linia = reader.ReadLine()) != null) {
+                                    if (linia == "") {
                                         continue;
                                     }
-                                    strArray = str2.Split(";".ToCharArray());
+                                    pola = linia.Split(";".ToCharArray());
                                     // Lines starting with '#' are deleted records. Every other
                                     // non-empty line must have at least 8 ';'-separated fields.
-                                    if ((strArray[0].Length > 0) && (strArray[0].Substring(0, 1) == "#")) {
-                                        this.skasowaneRekordy = this.skasowaneRekordy + str2 + Environment.NewLine.ToString();
+                                    if ((pola[0].Length > 0) && (pola[0].Substring(0, 1) == "#")) {
+                                        this.skasowaneRekordy = this.skasowaneRekordy + linia + Environment.NewLine;
                                         continue;
                                     }
-                                    this.gvLista.Rows.Add(new object[] { strArray[0], strArray[1], strArray[2], strArray[3], strArray[4], strArray[5], strArray[6], strArray[7] });
+                                    this.gvLista.Rows.Add(pola[0], pola[1], pola[2], pola[3], pola[4], pola[5], pola[6], pola[7]);
                                 }
                             }
                         } catch (Exception exception) {
@@ -605,9 +585,9 @@ namespace PCComm {
             if (this.plikAktualnejListy.Length != 0) {
                 StringBuilder builder = new StringBuilder("");
                 if (this.chHasloZapisujZLista.Checked) {
-                    builder.Append(string.Concat( new object[] { this.edNazwaListy.Text, '|', this.comm.ByteToHexWithoutSpace(this.comm.hasloDoUzywania()), Environment.NewLine.ToString() }));
+                    builder.Append(this.edNazwaListy.Text + '|' + this.comm.ByteToHexWithoutSpace(this.comm.hasloDoUzywania()) + Environment.NewLine);
                 } else {
-                    builder.Append(this.edNazwaListy.Text + Environment.NewLine.ToString());
+                    builder.Append(this.edNazwaListy.Text + Environment.NewLine);
                 }
                 foreach (DataGridViewColumn column in this.gvLista.Columns) {
                     builder.Append(column.HeaderText + "   ");
@@ -617,7 +597,7 @@ namespace PCComm {
                 if (this.blokadaSortowania) {
                     builder.Append(" SortOFF");
                 }
-                builder.Append(Environment.NewLine.ToString());
+                builder.Append(Environment.NewLine);
                 foreach (DataGridViewRow row in this.gvLista.Rows) {
                     foreach (DataGridViewCell cell in row.Cells) {
                         if (cell.Value != null) {
@@ -631,9 +611,9 @@ namespace PCComm {
                             builder.Append(";");
                         }
                     }
-                    builder.Append(Environment.NewLine.ToString());
+                    builder.Append(Environment.NewLine);
                 }
-                builder.Append(this.skasowaneRekordy + Environment.NewLine.ToString());
+                builder.Append(this.skasowaneRekordy + Environment.NewLine);
                 // The file is overwritten, not appended to.
                 TextWriter writer = new StreamWriter(this.plikAktualnejListy);
                 writer.Write(builder);
@@ -658,9 +638,9 @@ namespace PCComm {
         }
         private void btOdzyskSkasowanych_Click(object sender, EventArgs e) {
             if (this.skasowaneRekordy.Length > 0) {
-                formOdzyskajDane data = new formOdzyskajDane(this);
-                data.ShowDialog();
-                data.Dispose();
+                formOdzyskajDane formularz = new formOdzyskajDane(this);
+                formularz.ShowDialog();
+                formularz.Dispose();
                 this.SprawdzPowtarzalnoscRekordow(true);
             } else {
                 MessageBox.Show(this.Translate("langNieMaUsunietych"), this.Translate("langUwaga"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -706,7 +686,7 @@ namespace PCComm {
             if (this.chLogowanieBufora.Checked && (this.comm.listaOdczytow.Count > 0)) {
                 this.ZapiszLogOdczytow();
             }
-            bool flag = true;
+            bool zamykanie = true;
             if (this.gvLista.Rows.Count > 0 && this.bylaZmiana) {
                 if (this.plikAktualnejListy.Length > 0) {
                     DialogResult result = MessageBox.Show(this.Translate("langZapisacZmiany"), this.Translate("langUwaga"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -715,19 +695,19 @@ namespace PCComm {
                     }
                     if (result == DialogResult.Cancel) {
                         e.Cancel = true;
-                        flag = false;
+                        zamykanie = false;
                     }
                 } else if (MessageBox.Show(this.Translate("langAktualnaListaNiezapisana"), this.Translate("langUwaga"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
-                    flag = false;
+                    zamykanie = false;
                     e.Cancel = true;
                 }
             }
             // The buffer file is deleted only when buffer protection is off, the close is not
             // being cancelled, and deletion is not suppressed.
-            if ((!this.chronBufor && flag && !this.nieUsuwajBufora) && File.Exists(this.plikBufora)) {
+            if ((!this.chronBufor && zamykanie && !this.nieUsuwajBufora) && File.Exists(this.plikBufora)) {
                 File.Delete(this.plikBufora);
             }
-            if (flag) {
+            if (zamykanie) {
                 this.comm.ClosePort();
                 this.timerZrzutBufora.Enabled = false;
                 if (this.chronBufor) {
@@ -744,9 +724,9 @@ namespace PCComm {
                 // daneDoPrzekazania with the prefix "2|". The readings are then rebuilt so the new
                 // meter is matched.
                 this.daneDoPrzekazania.Add("2|" + this.gvSpozaListy[0, rowIndex].Value.ToString());
-                formDodajWodomierz wodomierz = new formDodajWodomierz(this);
-                wodomierz.ShowDialog();
-                wodomierz.Dispose();
+                formDodajWodomierz formularz = new formDodajWodomierz(this);
+                formularz.ShowDialog();
+                formularz.Dispose();
                 this.btWczytaj_Click(sender, e);
                 this.btCzyscSpozaListy_Click(sender, e);
             }
@@ -758,54 +738,50 @@ namespace PCComm {
         /// keeps its old points.
         /// </summary>
         private void btObliczStatystyki_Click(object sender, EventArgs e) {
-            ArrayList list = new ArrayList();
-            bool flag = false;
-            int num = 0;
-            while (!flag && (num < 10)) {
+            ArrayList wskazania = new ArrayList();
+            bool policzono = false;
+            int proba = 0;
+            while (!policzono && (proba < 10)) {
                 try {
-                    list.Clear();
-                    double num3;
-                    double num2;
-                    int num4;
-                    num++;
-                    num3 = 0.0;
-                    num2 = 0.0;
-                    num4 = 0;
+                    wskazania.Clear();
+                    proba++;
+                    double suma = 0.0;
+                    double maksimum = 0.0;
+                    int liczba = 0;
                     // With an empty table, the three text boxes keep their previous values, but
                     // the chart is still cleared below.
                     if (this.odczytyTab.Rows.Count != 0) {
                         for (int i = 0; i < this.odczytyTab.Rows.Count; i++) {
                             if (this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal].ToString().Length > 0) {
-                                double num6;
-                                num4++;
-                                string s = this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal].ToString();
-                                num3 += num6 = Convert.ToDouble(s);
-                                list.Add(num6);
+                                liczba++;
+                                double wskazanie = Convert.ToDouble(this.odczytyTab.Rows[i][this.odczytyTab.Columns[this.Translate("langodczytyCieplo")].Ordinal].ToString());
+                                suma += wskazanie;
+                                wskazania.Add(wskazanie);
                                 // The maximum starts at 0, so a table where every reading is
                                 // negative shows 0 as its maximum.
-                                if (num6 > num2) {
-                                    num2 = num6;
+                                if (wskazanie > maksimum) {
+                                    maksimum = wskazanie;
                                 }
                             }
                         }
-                        this.tbMaksymalneWskazanie.Text = num2.ToString();
-                        this.tbSumaWskazan.Text = num3.ToString();
-                        if (num4 > 0) {
+                        this.tbMaksymalneWskazanie.Text = maksimum.ToString();
+                        this.tbSumaWskazan.Text = suma.ToString();
+                        if (liczba > 0) {
                             // The mean is rounded to 3 decimals. For example, readings 1, 2 and 4
                             // have a sum of 7 over 3 rows and show 2.333.
-                            this.tbSrednieWskazanie.Text = Math.Round((double) (num3 / ((double) num4)), 3).ToString();
+                            this.tbSrednieWskazanie.Text = Math.Round(suma / liczba, 3).ToString();
                         } else {
                             this.tbSrednieWskazanie.Text = "";
                         }
                     }
-                    flag = true;
+                    policzono = true;
                 } catch {
                 }
             }
-            if (flag) {
+            if (policzono) {
                 this.chartWykres.Series[0].Points.Clear();
-                for (int j = 0; j < list.Count; j++) {
-                    this.chartWykres.Series[0].Points.AddXY(j, new object[] { list[j] });
+                for (int j = 0; j < wskazania.Count; j++) {
+                    this.chartWykres.Series[0].Points.AddXY(j, wskazania[j]);
                 }
             }
         }
@@ -832,64 +808,62 @@ namespace PCComm {
         /// </summary>
         private byte[] dataczasNaBCD() {
             DateTime now = DateTime.Now;
-            byte[] buffer = new byte[7];
-            byte[] buffer2 = buffer;
-            string str = now.Day.ToString();
-            byte num = 0;
-            if (str.Length == 1) {
-                num = Convert.ToByte(str);
+            byte[] wynik = new byte[7];
+            string tekst = now.Day.ToString();
+            byte dzien;
+            if (tekst.Length == 1) {
+                dzien = Convert.ToByte(tekst);
             } else {
-                num = (byte) (str[1] - '0');
-                num = (byte) (num + ((byte) (Convert.ToByte(str[0] - '0') * 0x10)));
+                dzien = (byte) (tekst[1] - '0');
+                dzien += (byte) (Convert.ToByte(tekst[0] - '0') * 16);
             }
-            buffer2[0] = num;
+            wynik[0] = dzien;
             // The weekday is the raw DayOfWeek value (Sunday = 0, Saturday = 6), which is already
             // below 10, so it is stored as is.
-            buffer2[1] = (byte) now.DayOfWeek;
-            str = now.Month.ToString();
-            byte num2 = 0;
-            if (str.Length == 1) {
-                num2 = Convert.ToByte(str);
+            wynik[1] = (byte) now.DayOfWeek;
+            tekst = now.Month.ToString();
+            byte miesiac;
+            if (tekst.Length == 1) {
+                miesiac = Convert.ToByte(tekst);
             } else {
-                num2 = (byte) (str[1] - '0');
-                num2 = (byte) (num2 + ((byte) (Convert.ToByte(str[0] - '0') * 0x10)));
+                miesiac = (byte) (tekst[1] - '0');
+                miesiac += (byte) (Convert.ToByte(tekst[0] - '0') * 16);
             }
-            buffer2[2] = num2;
+            wynik[2] = miesiac;
             // Only the last two digits of the year are kept. For example, 2024 gives 0x24. This
             // needs a four-digit year string.
-            str = now.Year.ToString();
-            byte num3 = 0;
-            num3 = (byte) (str[3] - '0');
-            num3 = (byte) (num3 + ((byte) (Convert.ToByte(str[2] - '0') * 0x10)));
-            buffer2[3] = num3;
-            str = now.Hour.ToString();
-            byte num4 = 0;
-            if (str.Length == 1) {
-                num4 = Convert.ToByte(str);
+            tekst = now.Year.ToString();
+            byte rok = (byte) (tekst[3] - '0');
+            rok += (byte) (Convert.ToByte(tekst[2] - '0') * 16);
+            wynik[3] = rok;
+            tekst = now.Hour.ToString();
+            byte godzina;
+            if (tekst.Length == 1) {
+                godzina = Convert.ToByte(tekst);
             } else {
-                num4 = (byte) (str[1] - '0');
-                num4 = (byte) (num4 + ((byte) (Convert.ToByte(str[0] - '0') * 0x10)));
+                godzina = (byte) (tekst[1] - '0');
+                godzina += (byte) (Convert.ToByte(tekst[0] - '0') * 16);
             }
-            buffer2[4] = num4;
-            str = now.Minute.ToString();
-            byte num5 = 0;
-            if (str.Length == 1) {
-                num5 = Convert.ToByte(str);
+            wynik[4] = godzina;
+            tekst = now.Minute.ToString();
+            byte minuta;
+            if (tekst.Length == 1) {
+                minuta = Convert.ToByte(tekst);
             } else {
-                num5 = (byte) (str[1] - '0');
-                num5 = (byte) (num5 + ((byte) (Convert.ToByte(str[0] - '0') * 0x10)));
+                minuta = (byte) (tekst[1] - '0');
+                minuta += (byte) (Convert.ToByte(tekst[0] - '0') * 16);
             }
-            buffer2[5] = num5;
-            str = now.Second.ToString();
-            byte num6 = 0;
-            if (str.Length == 1) {
-                num6 = Convert.ToByte(str);
+            wynik[5] = minuta;
+            tekst = now.Second.ToString();
+            byte sekunda;
+            if (tekst.Length == 1) {
+                sekunda = Convert.ToByte(tekst);
             } else {
-                num6 = (byte) (str[1] - '0');
-                num6 = (byte) (num6 + ((byte) (Convert.ToByte(str[0] - '0') * 0x10)));
+                sekunda = (byte) (tekst[1] - '0');
+                sekunda += (byte) (Convert.ToByte(tekst[0] - '0') * 16);
             }
-            buffer2[6] = num6;
-            return buffer2;
+            wynik[6] = sekunda;
+            return wynik;
         }
         /// <summary>
         /// Packs the radio number from mtbNumerRadia into 4 BCD bytes, least significant digit pair
@@ -898,30 +872,25 @@ namespace PCComm {
         /// read, and each one is expected to be a digit.
         /// </summary>
         private byte[] numerNaBCD() {
-            byte[] buffer = new byte[4];
-            byte[] buffer2 = buffer;
+            byte[] wynik = new byte[4];
             string text = this.mtbNumerRadia.Text;
             int length = text.Length;
             for (int i = 0; i < (8 - length); i++) {
                 text = "0" + text;
             }
-            byte num2 = 0;
-            byte num3 = 0;
-            byte num4 = 0;
-            byte num5 = 0;
-            num2 = Convert.ToByte(text[1] - '0');
-            num2 = (byte)(num2 + (byte)(Convert.ToByte(text[0] - '0') * 0x10));
-            num3 = Convert.ToByte(text[3] - '0');
-            num3 = (byte)(num3 + (byte)(Convert.ToByte(text[2] - '0') * 0x10));
-            num4 = Convert.ToByte(text[5] - '0');
-            num4 = (byte)(num4 + (byte)(Convert.ToByte(text[4] - '0') * 0x10));
-            num5 = Convert.ToByte(text[7] - '0');
-            num5 = (byte)(num5 + (byte)(Convert.ToByte(text[6] - '0') * 0x10));
-            buffer2[0] = num5;
-            buffer2[1] = num4;
-            buffer2[2] = num3;
-            buffer2[3] = num2;
-            return buffer2;
+            byte cyfry01 = Convert.ToByte(text[1] - '0');
+            cyfry01 += (byte)(Convert.ToByte(text[0] - '0') * 16);
+            byte cyfry23 = Convert.ToByte(text[3] - '0');
+            cyfry23 += (byte)(Convert.ToByte(text[2] - '0') * 16);
+            byte cyfry45 = Convert.ToByte(text[5] - '0');
+            cyfry45 += (byte)(Convert.ToByte(text[4] - '0') * 16);
+            byte cyfry67 = Convert.ToByte(text[7] - '0');
+            cyfry67 += (byte)(Convert.ToByte(text[6] - '0') * 16);
+            wynik[0] = cyfry67;
+            wynik[1] = cyfry45;
+            wynik[2] = cyfry23;
+            wynik[3] = cyfry01;
+            return wynik;
         }
         private void btWskazanieNaBCD_Click(object sender, EventArgs e) {
         }

@@ -444,7 +444,7 @@ namespace PCComm
                 double P = 800;
                 // Spend per active hour at the given interval, raised by 15%. For interval 60 and
                 // size 35: (2.971 + 83.75 * 2 / 60) * 1.15 is about 6.627.
-                double SpendForConfig = 2.971 + (83.75 + 1.9 * (sizeOfData - 35)) * 2 / (double)(double)nudInterwal.Value;
+                double SpendForConfig = 2.971 + (83.75 + 1.9 * (sizeOfData - 35)) * 2 / (double)nudInterwal.Value;
                 SpendForConfig *= 1.15;
 
                 // Yearly spend divided by 1000. All days and hours give 6.627 * 364 * 24 / 1000,
@@ -572,7 +572,7 @@ namespace PCComm
             comm.OdczytZapisBufora = true;
 
             StringBuilder zrzut = new StringBuilder("");
-            zrzut.Append("GALVITOR RAW " + System.DateTime.Now.ToString() + System.Environment.NewLine.ToString());
+            zrzut.Append("GALVITOR RAW " + System.DateTime.Now.ToString() + System.Environment.NewLine);
             int dlugoscNaglowka = zrzut.Length;
             bool probowacDalej = false;
             int proby = 0;
@@ -590,7 +590,7 @@ namespace PCComm
                     for (int i = 0; i < comm.listaOdczytow.Count; i++)
                     {
                         zrzut.Append(comm.listaOdczytow[i].ToString());
-                        zrzut.Append(System.Environment.NewLine.ToString());
+                        zrzut.Append(System.Environment.NewLine);
                     }
                     // The flag is set before the file is opened, so an exception from StreamWriter
                     // or Write is swallowed and ends the loop without another try.

@@ -28,7 +28,7 @@ namespace PCComm
         public string Translate(string indeks)
         {
             // The selected language is used as the position within the entry's text array.
-            return this.comm.Translations[indeks][(int) this.comm.wybranyJezyk];
+            return this.comm.Translations[indeks][this.comm.wybranyJezyk];
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -190,97 +190,97 @@ namespace PCComm
 
         private void WczytajTlumaczenieZPliku()
         {
-            string str2;
-            ArrayList list = new ArrayList();
-            ArrayList list2 = new ArrayList();
-            // Line on which each entry of list ends, for the report below.
-            ArrayList list3 = new ArrayList();
-            int num2 = 0;
-            bool flag = false;
-            bool flag2 = false;
+            string linia;
+            ArrayList wpisy = new ArrayList();
+            ArrayList bledneWpisy = new ArrayList();
+            // Line on which each entry of wpisy ends, for the report below.
+            ArrayList koniecWpisu = new ArrayList();
+            int numerLinii = 0;
+            bool jestWZasobach = false;
+            bool jestWKatalogu = false;
             if (File.Exists(@"Resources\dictionary.dict"))
             {
-                flag = true;
+                jestWZasobach = true;
             }
             if (File.Exists("dictionary.dict"))
             {
-                flag2 = true;
+                jestWKatalogu = true;
             }
-            string path = "";
+            string sciezka = "";
             // The copy under Resources wins when both files exist.
-            if (flag)
+            if (jestWZasobach)
             {
-                path = @"Resources\dictionary.dict";
+                sciezka = @"Resources\dictionary.dict";
             }
-            else if (flag2)
+            else if (jestWKatalogu)
             {
-                path = "dictionary.dict";
+                sciezka = "dictionary.dict";
             }
-            if (flag || flag2)
+            if (jestWZasobach || jestWKatalogu)
             {
                 try
                 {
-                    string str3;
-                    using (StreamReader reader = new StreamReader(path))
+                    string wpis;
+                    using (StreamReader reader = new StreamReader(sciezka))
                     {
-                        str3 = "";
-                        while ((str2 = reader.ReadLine()) != null)
+                        wpis = "";
+                        while ((linia = reader.ReadLine()) != null)
                         {
-                            num2++;
+                            numerLinii++;
                             // Lines of one character or less and lines starting with '*' are
                             // skipped; this check runs before the semicolon check, so a skipped
                             // line never closes an entry.
-                            if ((str2.Length > 1) && (str2[0].CompareTo('*') != 0))
+                            if ((linia.Length > 1) && (linia[0].CompareTo('*') != 0))
                             {
-                                str3 = str3 + str2;
+                                wpis = wpis + linia;
                             }
-                            if (str3.IndexOf(";") != -1)
+                            if (wpis.IndexOf(";") != -1)
                             {
                                 // Everything from the first semicolon onward is dropped, so text
                                 // after the terminator on the same line is lost and an entry can
                                 // span several lines.
-                                str3 = str3.Remove(str3.IndexOf(";"), str3.Length - str3.IndexOf(";"));
-                                list.Add(str3);
-                                list3.Add(num2);
-                                str3 = "";
+                                wpis = wpis.Remove(wpis.IndexOf(";"), wpis.Length - wpis.IndexOf(";"));
+                                wpisy.Add(wpis);
+                                koniecWpisu.Add(numerLinii);
+                                wpis = "";
                             }
                         }
                     }
-                    for (int i = 0; i < list.Count; i++)
+                    for (int i = 0; i < wpisy.Count; i++)
                     {
-                        str3 = list[i].ToString();
+                        wpis = wpisy[i].ToString();
                         // An entry without '=' makes the index -1 and the call throws, which ends
                         // loading, and the start as with a missing file, through the catch below.
-                        string str4 = str3.Substring(0, str3.IndexOf("=")).Replace(" ", "");
-                        str3 = str3.Remove(0, str3.IndexOf("="));
-                        int num3 = 0;
-                        for (int k = 0; k < str3.Length; k++)
+                        string klucz = wpis.Substring(0, wpis.IndexOf("=")).Replace(" ", "");
+                        wpis = wpis.Remove(0, wpis.IndexOf("="));
+                        int liczbaCudzyslowow = 0;
+                        for (int k = 0; k < wpis.Length; k++)
                         {
-                            if (str3[k].CompareTo('"') == 0)
+                            if (wpis[k].CompareTo('"') == 0)
                             {
-                                num3++;
+                                liczbaCudzyslowow++;
                             }
                         }
                         // Each language needs one quoted text, two quote marks, so the count must
                         // equal twice the language count; a mismatch is reported but the entry is
                         // still loaded.
-                        if (num3 != (this.liczbaJezykow * 2))
+                        if (liczbaCudzyslowow != (this.liczbaJezykow * 2))
                         {
-                            list2.Add(str4 + " at line " + list3[i].ToString());
+                            bledneWpisy.Add(klucz + " at line " + koniecWpisu[i].ToString());
                         }
                         // An odd quote count rounds down here, so the unpaired quote's text is
                         // ignored.
-                        num3 /= 2;
-                        string[] strArray = new string[num3];
-                        for (int j = 0; j < num3; j++)
+                        liczbaCudzyslowow /= 2;
+                        string[] teksty = new string[liczbaCudzyslowow];
+                        for (int j = 0; j < liczbaCudzyslowow; j++)
                         {
-                            str3 = str3.Remove(0, str3.IndexOf("\"") + 1);
+                            wpis = wpis.Remove(0, wpis.IndexOf("\"") + 1);
                             // A literal backslash-n in the file becomes a real line break.
-                            string str5 = str3.Substring(0, str3.IndexOf("\"")).Replace(@"\n", Environment.NewLine.ToString());
-                            str3 = str3.Remove(0, str3.IndexOf("\"") + 1);
-                            strArray[j] = str5;
+                            string tekst = wpis.Substring(0, wpis.IndexOf("\"")).Replace(@"\n", Environment.NewLine);
+                            wpis = wpis.Remove(0, wpis.IndexOf("\"") + 1);
+                            teksty[j] = tekst;
                         }
-                        this.comm.Translations.Add(str4, strArray);
+                        this.comm.Translations.Add(klucz, teksty);
                     }
                 }
                 catch (Exception exception)
@@ -294,12 +294,12 @@ namespace PCComm
                 MessageBox.Show("dictionary.dict missing, program terminated");
                 this.brakPlikuTlumaczenia = true;
             }
-            if (list2.Count > 0)
+            if (bledneWpisy.Count > 0)
             {
                 StringBuilder builder = new StringBuilder("Check count of comma separators at elements:\n");
-                for (int m = 0; m < list2.Count; m++)
+                for (int m = 0; m < bledneWpisy.Count; m++)
                 {
-                    builder.Append(list2[m].ToString() + "\n");
+                    builder.Append(bledneWpisy[m].ToString() + "\n");
                 }
                 MessageBox.Show(builder.ToString(), "File dictionary.dict is corrupted!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
