@@ -18,7 +18,7 @@ namespace PCComm
         // Rozdziela pola zapisu importSetup; nie ';', bo ten bywa separatorem samego pliku CSV.
         private string separatorImport = "|";
         // Wiersz gvLista, od którego drukuje następna strona.
-        private int i = 0;
+        private int wierszWydruku = 0;
         private bool pierwszeWywolanieWydruku = true;
         private bool fazaLadowaniaProgramu = false;
         private bool blokadaProgramowania = false;
@@ -449,7 +449,7 @@ namespace PCComm
                 printPreviewDialog1.ShowDialog();
                 // Resets the shared row index after the preview closes so a later print starts
                 // from the first row.
-                i = 0;
+                wierszWydruku = 0;
                 // Marks the next BeginPrint as coming from the preview, which must not open the
                 // printer dialog.
                 pierwszeWywolanieWydruku = true;
@@ -458,7 +458,7 @@ namespace PCComm
 
         private void printDocument1_EndPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            i = 0;
+            wierszWydruku = 0;
         }
 
         private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -481,8 +481,8 @@ namespace PCComm
         }
 
         /// <summary>
-        /// Draws the first eight columns of the list. Row state lives in the field i so each page
-        /// continues where the previous one stopped; it is reset on EndPrint.
+        /// Draws the first eight columns of the list. Row state lives in the field wierszWydruku so
+        /// each page continues where the previous one stopped; it is reset on EndPrint.
         /// </summary>
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
@@ -515,7 +515,7 @@ namespace PCComm
 
 
             y = TopMargin;
-            while (i < gvLista.Rows.Count)
+            while (wierszWydruku < gvLista.Rows.Count)
             {
                 // The page-break limit is the margin height plus 100, measured from y that starts
                 // at the top margin of 10.
@@ -531,18 +531,18 @@ namespace PCComm
                 suma = 0;
                 // y advances before drawing, so the row is drawn one row height below the previous
                 // one, directly under the header for the first row.
-                y += gvLista.Rows[i].Height;
+                y += gvLista.Rows[wierszWydruku].Height;
 
                 for (int q = 0; q <= 7; q++)
                 {
-                    e.Graphics.DrawRectangle(Pens.Black, LeftMargin + suma, y, gvLista.Columns[q].Width, gvLista.Rows[i].Height);
-                    e.Graphics.DrawString(gvLista.Rows[i].Cells[q].Value != null ? gvLista.Rows[i].Cells[q].Value.ToString() : "", gvLista.Font, System.Drawing.Brushes.Black, new RectangleF(LeftMargin + suma, y, gvLista.Columns[q].Width, gvLista.Rows[i].Height), stringFormat);
+                    e.Graphics.DrawRectangle(Pens.Black, LeftMargin + suma, y, gvLista.Columns[q].Width, gvLista.Rows[wierszWydruku].Height);
+                    e.Graphics.DrawString(gvLista.Rows[wierszWydruku].Cells[q].Value != null ? gvLista.Rows[wierszWydruku].Cells[q].Value.ToString() : "", gvLista.Font, System.Drawing.Brushes.Black, new RectangleF(LeftMargin + suma, y, gvLista.Columns[q].Width, gvLista.Rows[wierszWydruku].Height), stringFormat);
                     suma += gvLista.Columns[q].Width;
 
                 }
 
 
-                i++;
+                wierszWydruku++;
             }
 
             stringFormat.Dispose();

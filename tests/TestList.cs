@@ -280,10 +280,10 @@ namespace PCComm.Tests
                 PrintDocument dokument = Pomocnik.Pole<PrintDocument>(okno, "printDocument1");
                 for (int n = 1; n <= 3; n++) Dodaj(okno, n.ToString(), "1111111" + n, "Polna");
                 Assert.Equal(1, StronyPodgladu(okno, dokument));
-                Assert.Equal(0, Pomocnik.Pole<int>(okno, "i"));
+                Assert.Equal(0, Pomocnik.Pole<int>(okno, "wierszWydruku"));
                 for (int n = 4; n <= 150; n++) Dodaj(okno, n.ToString(), "1111111" + n, "Polna");
                 Assert.True(StronyPodgladu(okno, dokument) > 1);
-                Assert.Equal(0, Pomocnik.Pole<int>(okno, "i"));
+                Assert.Equal(0, Pomocnik.Pole<int>(okno, "wierszWydruku"));
             }
         }
 
