@@ -9,7 +9,7 @@ namespace PCComm
   
   public partial class frmMain : Form
   {
-    private void InitializeComponentPart5()
+    private void InitializeComponentImportOProgramie()
     {
       this.rbAngielski.UseVisualStyleBackColor = true;
       this.rbPolski.AutoSize = true;

@@ -17,7 +17,7 @@ namespace PCComm
         /// <summary>
         /// All HydroSplit and HydroCal radio buttons here share one CheckedChanged handler.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponentKonfiguracja()
         {
             // 
             // rbHydroCal

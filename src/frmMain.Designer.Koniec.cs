@@ -14,7 +14,7 @@ namespace PCComm
         /// <summary>
         /// Must run last: it resumes layout and ends grid, chart and numeric initialization.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentKoniec()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.tbLicznik.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

@@ -4,7 +4,7 @@ namespace PCComm
 {
     partial class frmMain
     {      
-        private void InitializeComponentPart2()
+        private void InitializeComponentOdczyt()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

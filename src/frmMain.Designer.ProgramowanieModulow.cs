@@ -14,7 +14,7 @@ namespace PCComm
         /// <summary>
         /// All weekday boxes share one handler; so do all hardware radios.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponentProgramowanieModulow()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
             this.labNazwaListy.Name = "labNazwaListy";

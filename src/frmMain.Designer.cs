@@ -1031,11 +1031,11 @@ namespace PCComm
             this.grOpcje.Name = "grOpcje";
             this.grOpcje.Size = new System.Drawing.Size(179, 44);
             this.grOpcje.TabIndex = 11;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializeComponentOdczyt();
+            InitializeComponentProgramowanieModulow();
+            InitializeComponentKonfiguracja();
+            InitializeComponentImportOProgramie();
+            InitializeComponentKoniec();
         }
 
         private System.Windows.Forms.TabControl tabProgram;
