@@ -204,7 +204,7 @@ namespace PCComm
             }
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void gvLista_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Numer klikniętego wiersza listy, jak w gvOdczyty_RowEnter.
             labNrWiersza.Text = (e.RowIndex + 1).ToString();

@@ -63,7 +63,7 @@ namespace PCComm
       this.nudWielkoscBufora.Size = new Size(120, 23);
       this.nudWielkoscBufora.TabIndex = 8;
       this.nudWielkoscBufora.Value = new decimal(new int[] { 500, 0, 0, 0 });
-      this.nudWielkoscBufora.ValueChanged += new EventHandler(this.numericUpDown1_ValueChanged);
+      this.nudWielkoscBufora.ValueChanged += new EventHandler(this.nudWielkoscBufora_ValueChanged);
       this.tabImport.BackColor = Color.FromArgb(224, 224, 224);
       this.tabImport.Controls.Add(this.btWczytajKolumnyDoImportu);
       this.tabImport.Controls.Add(this.btZapiszKolumnyDoImportu);

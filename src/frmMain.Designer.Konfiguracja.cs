@@ -50,7 +50,7 @@ namespace PCComm
             this.cbHydroSplitVersion.Size = new System.Drawing.Size(398, 25);
             this.cbHydroSplitVersion.TabIndex = 45;
             this.cbHydroSplitVersion.Text = "3n 1.00 xxxx.xxx MWh\\GJ    1.0 l\\";
-            this.cbHydroSplitVersion.Enter += new System.EventHandler(this.comboBox1_Enter);
+            this.cbHydroSplitVersion.Enter += new System.EventHandler(this.cbHydroSplitVersion_Enter);
             this.cbHydroSplitVersion.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbHydroSplitVersion_KeyPress);
             // 
             // rbHydroSplitCustom
@@ -1201,7 +1201,7 @@ namespace PCComm
             this.btNaPrawo.Size = new System.Drawing.Size(58, 44);
             this.btNaPrawo.TabIndex = 30;
             this.btNaPrawo.UseVisualStyleBackColor = true;
-            this.btNaPrawo.Click += new System.EventHandler(this.button4_Click_2);
+            this.btNaPrawo.Click += new System.EventHandler(this.btNaPrawo_Click);
             // 
             // btNaLewo
             // 

@@ -1079,7 +1079,7 @@ namespace PCComm
             this.btSzukaj.TabIndex = 26;
             this.btSzukaj.Text = "Search";
             this.btSzukaj.UseVisualStyleBackColor = true;
-            this.btSzukaj.Click += new System.EventHandler(this.bt_Click);
+            this.btSzukaj.Click += new System.EventHandler(this.btSzukaj_Click);
             // 
             // btCzyscSpozaListy
             // 

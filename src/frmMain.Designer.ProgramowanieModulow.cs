@@ -100,7 +100,7 @@ namespace PCComm
             this.gvLista.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvLista.Size = new System.Drawing.Size(807, 491);
             this.gvLista.TabIndex = 0;
-            this.gvLista.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.gvLista.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLista_CellContentClick);
             this.gvLista.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLista_CellDoubleClick);
             this.gvLista.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLista_CellValueChanged);
             this.gvLista.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gvLista_ColumnHeaderMouseClick);

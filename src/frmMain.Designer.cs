@@ -935,7 +935,7 @@ namespace PCComm
             this.btImportujListeDoOdczytow.TabIndex = 22;
             this.btImportujListeDoOdczytow.Text = "Importuj listę do odczytów";
             this.btImportujListeDoOdczytow.UseVisualStyleBackColor = true;
-            this.btImportujListeDoOdczytow.Click += new System.EventHandler(this.button4_Click_5);
+            this.btImportujListeDoOdczytow.Click += new System.EventHandler(this.btImportujListeDoOdczytow_Click);
             // 
             // btWczytajListeDoOdczytow
             // 
@@ -947,7 +947,7 @@ namespace PCComm
             this.btWczytajListeDoOdczytow.TabIndex = 21;
             this.btWczytajListeDoOdczytow.Text = "Wczytaj listę do odczytów";
             this.btWczytajListeDoOdczytow.UseVisualStyleBackColor = true;
-            this.btWczytajListeDoOdczytow.Click += new System.EventHandler(this.button4_Click_4);
+            this.btWczytajListeDoOdczytow.Click += new System.EventHandler(this.btWczytajListeDoOdczytow_Click);
             // 
             // gbRadioAktywnosc
             // 

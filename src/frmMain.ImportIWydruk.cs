@@ -141,7 +141,7 @@ namespace PCComm
             odczytajKolumnyImportuZRejestr();
         }
 
-        private void button4_Click_5(object sender, EventArgs e)
+        private void btImportujListeDoOdczytow_Click(object sender, EventArgs e)
         {
             btOtworzPlikDoImportu_Click(sender, e);
             // The automatic import runs only when every saved column was found among the combo
@@ -866,7 +866,7 @@ namespace PCComm
             }
         }
 
-        private void comboBox1_Enter(object sender, EventArgs e)
+        private void cbHydroSplitVersion_Enter(object sender, EventArgs e)
         {
 
             rbHydroSplitCustom.Checked = true;

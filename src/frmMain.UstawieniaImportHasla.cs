@@ -185,7 +185,7 @@ namespace PCComm
             }
         }
 
-        private void button4_Click_2(object sender, EventArgs e)
+        private void btNaPrawo_Click(object sender, EventArgs e)
         {
             NaPrawo();
         }
@@ -207,7 +207,7 @@ namespace PCComm
 
         private void lbExportAll_DoubleClick(object sender, EventArgs e)
         {
-            button4_Click_2(sender, e);
+            btNaPrawo_Click(sender, e);
         }
         private void lbExportSelected_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -555,7 +555,7 @@ namespace PCComm
             comm.typRadia = 0;
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudWielkoscBufora_ValueChanged(object sender, EventArgs e)
         {
             comm.rozmiarBufora = Convert.ToInt16(nudWielkoscBufora.Value);
         }
@@ -725,7 +725,7 @@ namespace PCComm
             log.Dispose();
             ustawProgramDlaUzytkownika();
         }
-        private void bt_Click(object sender, EventArgs e)
+        private void btSzukaj_Click(object sender, EventArgs e)
         {
             formWyszukiwanie form = new formWyszukiwanie(this, gvOdczyty);
             form.ShowDialog();
@@ -968,7 +968,7 @@ namespace PCComm
             e.KeyChar = walidacjaZnakuDoHasla(e.KeyChar, mtbHasloWeryfikacja.Text.Length);
         }
 
-        private void button4_Click_4(object sender, EventArgs e)
+        private void btWczytajListeDoOdczytow_Click(object sender, EventArgs e)
         {
             btOtworzListe_Click(sender, e);
             btWczytaj_Click(sender, e);
